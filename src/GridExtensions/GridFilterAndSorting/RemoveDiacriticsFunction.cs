@@ -1,0 +1,46 @@
+using System;
+using System.Globalization;
+using System.Text;
+using DevExpress.Data.Filtering;
+
+namespace Cause.AddressSelection.PresentationLayer.GridExtensions.GridFilterAndSorting
+{
+  public sealed class RemoveDiacriticsFunction : ICustomFunctionOperator
+  {
+    object ICustomFunctionOperator.Evaluate(params object[] operands)
+    {
+      StringBuilder sbReturn = new StringBuilder();
+      // Non-string operands, including null, pass through unchanged so numeric or empty columns
+      // still evaluate.
+      if (!(operands[0] is string))
+        return operands[0];
+      string arg = (string)operands[0];
+
+      // FormKD splits accented letters into a base letter plus combining marks, e.g. "é" becomes
+      // "e" and a mark, so dropping marks leaves "e".
+      var arrInput = arg.Normalize(NormalizationForm.FormKD);
+      for (int i = 0; i < arrInput.Length; i++)
+      {
+        char arrInputChar = arrInput[i];
+        var unicodeCategory = CharUnicodeInfo.GetUnicodeCategory(arrInputChar);
+        if (unicodeCategory != UnicodeCategory.NonSpacingMark && unicodeCategory != UnicodeCategory.SpacingCombiningMark && unicodeCategory != UnicodeCategory.EnclosingMark)
+          sbReturn.Append(arrInputChar);
+      }
+
+      // Upper-casing makes comparisons against this function case-insensitive as well as
+      // accent-insensitive.
+      var resultText = sbReturn.ToString().ToUpper();
+      return resultText;
+    }
+
+    string ICustomFunctionOperator.Name
+    {
+      get { return "RemoveDiacritics"; }
+    }
+
+    Type ICustomFunctionOperator.ResultType(params Type[] operands)
+    {
+      return typeof(string);
+    }
+  }
+}
