@@ -1,0 +1,11 @@
+namespace Cause.AddressSelection.Models.Entities;
+
+public enum AddressSearchMode
+{
+    Address,
+    Intersection,
+    Place,
+    BuildingAlias,
+    Highway,
+    Coordinate
+}
