@@ -17,8 +17,10 @@ public class AddressData
 {
     public const string FileName = "AddressData.json";
 
+    // CodeBase, not Location: a shadow-copied assembly (test runners, some hosts) is loaded from a
+    // cache folder that holds no data file.
     private static readonly Lazy<AddressData> defaultData = new(() =>
-        Load(Path.Combine(Path.GetDirectoryName(typeof(AddressData).Assembly.Location), FileName)));
+        Load(Path.Combine(Path.GetDirectoryName(new Uri(typeof(AddressData).Assembly.CodeBase).LocalPath), FileName)));
 
     public static AddressData Default => defaultData.Value;
 
