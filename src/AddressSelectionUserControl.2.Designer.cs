@@ -473,7 +473,7 @@ namespace Cause.AddressSelection.PresentationLayer
             transversalPopupContainerEdit.Name = "transversalPopupContainerEdit";
             transversalPopupContainerEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             transversalPopupContainerEdit.Properties.Appearance.Options.UseFont = true;
-            transversalPopupContainerEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo), new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis) });
+            transversalPopupContainerEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo), new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close) });
             transversalPopupContainerEdit.Properties.CharacterCasing = CharacterCasing.Upper;
             transversalPopupContainerEdit.Properties.PopupFormSize = new System.Drawing.Size(1200, 525);
             transversalPopupContainerEdit.Properties.ValidateOnEnterKey = true;
@@ -610,7 +610,7 @@ namespace Cause.AddressSelection.PresentationLayer
             civicNumberPopupContainerEdit.Name = "civicNumberPopupContainerEdit";
             civicNumberPopupContainerEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             civicNumberPopupContainerEdit.Properties.Appearance.Options.UseFont = true;
-            civicNumberPopupContainerEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Ellipsis) });
+            civicNumberPopupContainerEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Delete) });
             civicNumberPopupContainerEdit.Properties.CharacterCasing = CharacterCasing.Upper;
             civicNumberPopupContainerEdit.Properties.EditValueChangedDelay = 400;
             civicNumberPopupContainerEdit.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Default;
@@ -649,7 +649,7 @@ namespace Cause.AddressSelection.PresentationLayer
             lanePopupContainerEdit.Name = "lanePopupContainerEdit";
             lanePopupContainerEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             lanePopupContainerEdit.Properties.Appearance.Options.UseFont = true;
-            lanePopupContainerEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Ellipsis) });
+            lanePopupContainerEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Delete) });
             lanePopupContainerEdit.Properties.CharacterCasing = CharacterCasing.Upper;
             lanePopupContainerEdit.Properties.PopupFormSize = new System.Drawing.Size(1200, 525);
             lanePopupContainerEdit.Properties.ValidateOnEnterKey = true;
@@ -808,7 +808,7 @@ namespace Cause.AddressSelection.PresentationLayer
             laneForInstersectionPopupEdit.Name = "laneForInstersectionPopupEdit";
             laneForInstersectionPopupEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             laneForInstersectionPopupEdit.Properties.Appearance.Options.UseFont = true;
-            laneForInstersectionPopupEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Ellipsis) });
+            laneForInstersectionPopupEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Delete) });
             laneForInstersectionPopupEdit.Properties.CharacterCasing = CharacterCasing.Upper;
             laneForInstersectionPopupEdit.Properties.PopupFormSize = new System.Drawing.Size(1200, 525);
             laneForInstersectionPopupEdit.Properties.ValidateOnEnterKey = true;
@@ -862,7 +862,7 @@ namespace Cause.AddressSelection.PresentationLayer
             transversalForInstersectionPopupEdit.Name = "transversalForInstersectionPopupEdit";
             transversalForInstersectionPopupEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             transversalForInstersectionPopupEdit.Properties.Appearance.Options.UseFont = true;
-            transversalForInstersectionPopupEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Ellipsis) });
+            transversalForInstersectionPopupEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Close) });
             transversalForInstersectionPopupEdit.Properties.CharacterCasing = CharacterCasing.Upper;
             transversalForInstersectionPopupEdit.Properties.PopupFormSize = new System.Drawing.Size(1200, 525);
             transversalForInstersectionPopupEdit.Properties.ValidateOnEnterKey = true;
@@ -1377,7 +1377,7 @@ namespace Cause.AddressSelection.PresentationLayer
             highwayPopupContainerEdit.Name = "highwayPopupContainerEdit";
             highwayPopupContainerEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             highwayPopupContainerEdit.Properties.Appearance.Options.UseFont = true;
-            highwayPopupContainerEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Ellipsis) });
+            highwayPopupContainerEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Delete) });
             highwayPopupContainerEdit.Properties.CharacterCasing = CharacterCasing.Upper;
             highwayPopupContainerEdit.Properties.PopupFormSize = new System.Drawing.Size(1200, 525);
             highwayPopupContainerEdit.Properties.ValidateOnEnterKey = true;

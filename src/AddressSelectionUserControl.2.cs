@@ -207,6 +207,29 @@ namespace Cause.AddressSelection.PresentationLayer
             highwayPopupContainerEdit.Properties.PopupControl = highwayPopupContainer;
         }
 
+        private void CreatePopupControlsForIntersections()
+        {
+            // The intersection lane picks the lane as on the address tab; the crossing lane lists
+            // only the lanes that cross it, and picking one selects the intersection.
+            LanePopupControl laneForIntersectionPopupControl = new LanePopupControl(laneForInstersectionPopupEdit);
+            laneForIntersectionPopupControl.SetCitiesBindingSource(viewModel.Cities);
+            laneForIntersectionPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
+                popupForCity: laneForIntersectionPopupControl,
+               citiesForPopup: viewModel.AllLanesForCity,
+               setSelectedItemAction: viewModel.SetSelectedLane,
+               getSelectedDetailsAction: viewModel.GetSelectedLaneDetails);
+            laneForInstersectionPopupEdit.Properties.PopupControl = laneForIntersectionPopupContainer;
+
+            LanePopupControl laneTransversalForIntersectionPopupControl = new LanePopupControl(transversalForInstersectionPopupEdit);
+            laneTransversalForIntersectionPopupControl.SetCitiesBindingSource(viewModel.Cities);
+            laneTransversalForIntersectionPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
+                popupForCity: laneTransversalForIntersectionPopupControl,
+               citiesForPopup: viewModel.AllCrossingLanesForLane,
+               setSelectedItemAction: viewModel.SetSelectedIntersection,
+               getSelectedDetailsAction: viewModel.GetSelectedIntersectionDetails);
+            transversalForInstersectionPopupEdit.Properties.PopupControl = laneTransversalForIntersectionPopupContainer;
+        }
+
         private void CreatePopupControlForPlaces()
         {
             PlacePopupControl placePopupControl = new PlacePopupControl(placePopupEdit, viewModel.GetPlaceTypeInfos());

@@ -126,20 +126,29 @@ public partial class AddressSelectionUserControl : DevExpress.XtraEditors.XtraUs
 
     /// <summary>
     /// Only direct children of the listed containers are visited, not nested children, so each
-    /// nested container is listed on its own. The municipality detection button is a plain button
-    /// and is disabled separately.
+    /// nested container is listed on its own, down to the panels that hold the editors. The
+    /// municipality detection button is a plain button and is disabled separately.
     /// </summary>
     public void SetReadonly()
     {
         DisableAddressTypeButtons();
         SetControlsReadOnly(addressPanel.Controls);
+        SetControlsReadOnly(phoneNumberPanelControl.Controls);
+        SetControlsReadOnly(transversalPanelControl.Controls);
+        SetControlsReadOnly(baseAddressPanelControl.Controls);
         SetControlsReadOnly(intersectionTabPage.Controls);
+        SetControlsReadOnly(intersectionPanelControl.Controls);
         SetControlsReadOnly(placeTabPage.Controls);
+        SetControlsReadOnly(placePanelControl.Controls);
         SetControlsReadOnly(buildingAliasTabPage.Controls);
+        SetControlsReadOnly(aliasPanelControl.Controls);
         SetControlsReadOnly(highwayTabPage.Controls);
+        SetControlsReadOnly(panelControl1.Controls);
         SetControlsReadOnly(coordinateTabPage.Controls);
+        SetControlsReadOnly(panelControl2.Controls);
         SetControlsReadOnly(longitudeLatitudeGroupBox.Controls);
         SetControlsReadOnly(longitudeLatitudeTabPage.Controls);
+        SetControlsReadOnly(MinuteSecondTabPage.Controls);
         detectMunicipalityFromCoordinateButton.Enabled = false;
     }
 
