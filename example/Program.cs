@@ -21,7 +21,8 @@ internal static class Program
 
     internal static Form CreateForm()
     {
-        var form = new Form { Text = "Sélection d'adresse", ClientSize = new Size(894, 421) };
+        // The form scales with its font as the control does, so the control's parts stay inside it.
+        var form = new Form { Text = "Sélection d'adresse", ClientSize = new Size(894, 421), AutoScaleDimensions = new SizeF(6F, 13F), AutoScaleMode = AutoScaleMode.Font };
         var control = new AddressSelectionUserControl
         {
             Dock = DockStyle.Fill,

@@ -421,6 +421,10 @@ namespace Cause.AddressSelection.PresentationLayer
                     // Bindings are attached only after the view model exists. Assigning the data
                     // source earlier would bind to null.
                     viewModelBindingsource.DataSource = viewModel;
+                    // Mono drops a nested DataMember while the designer initializes: bind the lists themselves.
+                    locationPrecisionInfosBindingSource.DataSource = viewModel.LocationPrecisionInfos;
+                    directionInfosBindingSource.DataSource = viewModel.DirectionInfos;
+                    unitTypeInfosBindingSource.DataSource = viewModel.UnitTypeInfos;
 
                     viewModel.AddressPreviewChanged += ViewModel_AddressPreviewChanged;
 

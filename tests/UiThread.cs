@@ -22,7 +22,8 @@ internal static class UiThread
         var thread = new Thread(() =>
         {
             form = new Form { ShowInTaskbar = false, Opacity = 0 };
-            form.Load += (s, e) => ready.Set();
+            // Mono raises Load before the handle records its thread: signal from the running loop.
+            form.Load += (s, e) => form.BeginInvoke(new Action(ready.Set));
             Application.Run(form);
         }) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);

@@ -59,8 +59,8 @@ namespace DevExpress.XtraEditors.Repository
             if (type == MaskType.Simple && !saveLiterals) return MaskHelper.Strip(mask, text);
             if (type == MaskType.Numeric)
             {
-                if (text.Trim() == "") return null;
-                if (decimal.TryParse(text, out var d)) return d;
+                // A partial number such as "-" has no value yet, as in the numeric mask.
+                return decimal.TryParse(text, out var d) ? d : (object)null;
             }
             return text;
         }
