@@ -39,7 +39,7 @@ public class AddressPageTests
         Assert.Null(vm.SelectedCityId);
 
         var grid = ControlHost.Grid(host.OpenPopup("cityPopupContainerEdit"));
-        Find(grid, "LEVIS");
+        ControlHost.Find(grid, "LEVIS");
         UiThread.Do(() => grid.PressKey(Keys.Enter));
         UiThread.WaitFor(() => host.Raised("Loading:"));
         Assert.True(host.Raised("City:C2") && host.Raised("Loading:Recherche des bâtiments en cours..."));
@@ -190,7 +190,7 @@ public class AddressPageTests
 
         UiThread.Do(() => vm.SelectedLaneId = "L1");
         var grid = ControlHost.Grid(host.OpenPopup("transversalPopupContainerEdit"));
-        Find(grid, "SEMINAIRE");
+        ControlHost.Find(grid, "SEMINAIRE");
         UiThread.Do(() => grid.PressKey(Keys.Enter));
         Assert.Equal(("L2", "I1"), (vm.SelectedTransversalLaneId, vm.SelectedIntersectionId));
         Assert.Equal("Rue Saint-Jacques (coin Boulevard du Séminaire), Saint-Jean-sur-Richelieu", UiThread.Get(() => host.Control.GetAddressSelected().AddressPreview));
@@ -249,22 +249,11 @@ public class AddressPageTests
 
     private static string Ids(IEnumerable<string> ids) => string.Join(" ", ids.OrderBy(id => id));
 
-    private static void Find(GridControl grid, string text) => UiThread.Do(() =>
-    {
-        var find = grid.Controls.OfType<FindControl>().First();
-        find.FindEdit.Text = text;
-        find.ApplyFindText();
-    });
-
     /// <summary>The first-column texts of the rows shown, after the find text when one is given.</summary>
     private static string[] Found(GridControl grid, string text = null)
     {
-        if (text != null) Find(grid, text);
-        return UiThread.Get(() =>
-        {
-            var view = (GridView)grid.MainView;
-            return Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellDisplayText(h, view.VisibleColumns[0])).ToArray();
-        });
+        if (text != null) ControlHost.Find(grid, text);
+        return ControlHost.Rows(grid);
     }
 
     private static int Row(GridControl grid, string start) => System.Array.FindIndex(Found(grid), t => t.StartsWith(start));

@@ -3,6 +3,8 @@ using Cause.AddressSelection.PresentationLayer;
 using Cause.AddressSelection.PresentationLayer.Popups.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Controls;
+using DevExpress.XtraGrid.Views.Grid;
 using Selmezo.SurviCarto.Client;
 using System;
 using System.Collections.Generic;
@@ -91,6 +93,29 @@ internal sealed class ControlHost : IDisposable
 
     public static IEnumerable<Control> Descendants(Control control)
         => control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+
+    public string Text(string editor) => UiThread.Get(() => Field<Control>(editor).Text);
+
+    /// <summary>The last recorded event that starts with the prefix.</summary>
+    public string Last(string prefix)
+    {
+        lock (Events) return Events.Last(e => e.StartsWith(prefix));
+    }
+
+    /// <summary>The first-column texts of the rows that the grid shows.</summary>
+    public static string[] Rows(GridControl grid) => UiThread.Get(() =>
+    {
+        var view = (GridView)grid.MainView;
+        return Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellDisplayText(h, view.VisibleColumns[0])).ToArray();
+    });
+
+    /// <summary>Types the text in the grid's find panel and applies it at once.</summary>
+    public static void Find(GridControl grid, string text) => UiThread.Do(() =>
+    {
+        var find = grid.Controls.OfType<FindControl>().First();
+        find.FindEdit.Text = text;
+        find.ApplyFindText();
+    });
 
     public void Dispose() => UiThread.Do(() => Form.Dispose());
 }

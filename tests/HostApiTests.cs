@@ -26,14 +26,9 @@ public class HostApiTests
 
     private static string[] Events(ControlHost host) { lock (host.Events) return host.Events.ToArray(); }
 
-    private static string Last(ControlHost host, string prefix) => Events(host).Last(e => e.StartsWith(prefix));
-
-    private static string Text(ControlHost host, string editor) => UiThread.Get(() => host.Field<Control>(editor).Text);
-
     private static string[] CityRows(ControlHost host, string editor)
     {
-        var view = (GridView)ControlHost.Grid(host.OpenPopup(editor)).MainView;
-        var rows = UiThread.Get(() => Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellDisplayText(i, view.VisibleColumns[0])).ToArray());
+        var rows = ControlHost.Rows(ControlHost.Grid(host.OpenPopup(editor)));
         UiThread.Do(() => host.Field<PopupContainerEdit>(editor).ClosePopup());
         return rows;
     }
@@ -55,9 +50,9 @@ public class HostApiTests
                 extension.Text = $"{i}";
                 phone.Focus();
             });
-            Assert.Equal($"Phone:418555010{i}#{i}", Last(host, "Phone:"));
+            Assert.Equal($"Phone:418555010{i}#{i}", host.Last("Phone:"));
         }
-        Assert.All(Phones, p => Assert.Equal("(418) 555-0105", Text(host, p + "TextEdit")));
+        Assert.All(Phones, p => Assert.Equal("(418) 555-0105", host.Text(p + "TextEdit")));
         Assert.Equal(Modes.Length * 3, Events(host).Count(e => e == "PhoneGotFocus"));
         Assert.Equal(Modes.Length * 3 - 1, Events(host).Count(e => e == "PhoneLostFocus"));
     }
@@ -94,7 +89,7 @@ public class HostApiTests
         Assert.True(UiThread.Get(() => host.Field<CheckButton>("highwayCheckButton").Checked));
         Assert.Same(host.Field<XtraTabPage>("highwayTabPage"), UiThread.Get(() => tabs.SelectedTabPage));
         Assert.Equal((SaintJean, "Autoroute 35", "12", "Nord"),
-            (Text(host, "cityForHighwayPopupEdit"), Text(host, "highwayPopupContainerEdit"), Text(host, "kmTextEdit"), Text(host, "DirectionLookupEdit")));
+            (host.Text("cityForHighwayPopupEdit"), host.Text("highwayPopupContainerEdit"), host.Text("kmTextEdit"), host.Text("DirectionLookupEdit")));
         Assert.Contains("City:C1", Events(host));
 
         UiThread.Do(() => host.Control.SetInitialAddress(new AddressSelected(isIntersection: true)
@@ -105,7 +100,7 @@ public class HostApiTests
         Assert.Same(host.Field<XtraTabPage>("intersectionTabPage"), UiThread.Get(() => tabs.SelectedTabPage));
         Assert.False(UiThread.Get(() => host.Field<CheckButton>("highwayCheckButton").Checked));
         Assert.Equal(("Rue Saint-Jacques", "Boulevard du Séminaire", "(418) 555-0199"),
-            (Text(host, "laneForInstersectionPopupEdit"), Text(host, "transversalForInstersectionPopupEdit"), Text(host, "intersectionPhoneNumberTextEdit")));
+            (host.Text("laneForInstersectionPopupEdit"), host.Text("transversalForInstersectionPopupEdit"), host.Text("intersectionPhoneNumberTextEdit")));
 
         host.ViewModel.CurrentSearchMode = AddressSearchMode.Place;
         UiThread.Do(() => host.Control.RefreshSearchMode());
@@ -122,17 +117,17 @@ public class HostApiTests
         }));
         Assert.Equal(("C2", "L8", null, "100"), (host.ViewModel.SelectedCityId, host.ViewModel.SelectedLaneId, host.ViewModel.SelectedTransversalLaneId, host.ViewModel.CivicNumber));
         Assert.Equal(("Lévis", "Rue Saint-Laurent", "Rue Inconnue"),
-            (Text(host, "cityPopupContainerEdit"), Text(host, "lanePopupContainerEdit"), Text(host, "transversalPopupContainerEdit")));
+            (host.Text("cityPopupContainerEdit"), host.Text("lanePopupContainerEdit"), host.Text("transversalPopupContainerEdit")));
         Assert.True(UiThread.Get(() => host.Field<CheckButton>("addressCheckButton").Checked));
 
         // A city that is not offered is kept as typed, with no id.
         UiThread.Do(() => host.Control.FilterCities(new List<string> { "C1", "C3" }));
         UiThread.Do(() => host.Control.SetAddressFromExternalSource(new ExternalAddressSelection { CityName = "Lévis", LaneName = "Rue Saint-Laurent" }));
-        Assert.Equal((null, null, "Lévis"), (host.ViewModel.SelectedCityId, host.ViewModel.SelectedLaneId, Text(host, "cityPopupContainerEdit")));
+        Assert.Equal((null, null, "Lévis"), (host.ViewModel.SelectedCityId, host.ViewModel.SelectedLaneId, host.Text("cityPopupContainerEdit")));
 
         UiThread.Do(() => host.Control.SetCityId("C3"));
-        Assert.Equal("City:C3", Last(host, "City:"));
-        Assert.Equal("Saint-Philippe", Text(host, "cityForHighwayPopupEdit"));
+        Assert.Equal("City:C3", host.Last("City:"));
+        Assert.Equal("Saint-Philippe", host.Text("cityForHighwayPopupEdit"));
     }
 
     [Fact]
@@ -142,11 +137,11 @@ public class HostApiTests
         UiThread.Do(() => host.Control.SetCityId("C2"));
         UiThread.Do(() => host.Control.FilterCities(new List<string> { "C1", "C3" }));
         Assert.Equal(new[] { SaintJean + " (Ville)", "Saint-Philippe (Municipalité)" }, CityRows(host, "cityPopupContainerEdit").OrderBy(n => n));
-        Assert.Equal("City:", Last(host, "City:"));
-        Assert.Equal("", Text(host, "cityPopupContainerEdit"));
+        Assert.Equal("City:", host.Last("City:"));
+        Assert.Equal("", host.Text("cityPopupContainerEdit"));
 
         UiThread.Do(() => host.Control.FilterCities(new List<string> { "C3" }));
-        Assert.Equal(("City:C3", "Saint-Philippe"), (Last(host, "City:"), Text(host, "cityForIntersectionPopupEdit")));
+        Assert.Equal(("City:C3", "Saint-Philippe"), (host.Last("City:"), host.Text("cityForIntersectionPopupEdit")));
 
         UiThread.Do(() => host.Control.FilterCities(null));
         Assert.Equal(4, CityRows(host, "cityForHighwayPopupEdit").Length);

@@ -24,8 +24,6 @@ public class OtherModesTests
         if (host.Field<Control>(button) is CheckButton check) check.PerformClick(); else host.Field<Button>(button).PerformClick();
     });
 
-    private static string Text(ControlHost host, string editor) => UiThread.Get(() => host.Field<Control>(editor).Text);
-
     private static string[] Column(GridView view, string field) => UiThread.Get(() => Enumerable.Range(0, view.RowCount)
         .Select(row => view.GetRowCellDisplayText(row, field == null ? view.VisibleColumns[0] : view.Columns.First(c => c.FieldName == field))).ToArray());
 
@@ -33,14 +31,9 @@ public class OtherModesTests
     private static string[] Pick(ControlHost host, string editor, string find)
     {
         var grid = ControlHost.Grid(host.OpenPopup(editor));
-        var rows = Column((GridView)grid.MainView, null);
-        UiThread.Do(() =>
-        {
-            var findControl = grid.Controls.OfType<FindControl>().First();
-            findControl.FindEdit.Text = find;
-            findControl.ApplyFindText();
-            grid.PressKey(Keys.Enter);
-        });
+        var rows = ControlHost.Rows(grid);
+        ControlHost.Find(grid, find);
+        UiThread.Do(() => grid.PressKey(Keys.Enter));
         return rows;
     }
 
@@ -74,9 +67,6 @@ public class OtherModesTests
         UiThread.WaitFor(() => dialog.IsDisposed);
     }
 
-    /// <summary>The last recorded event of a kind (read on the UI thread, where events are recorded).</summary>
-    private static string Last(ControlHost host, string kind) => UiThread.Get(() => host.Events.Last(e => e.StartsWith(kind + ":")));
-
     [Fact]
     public void IntersectionIsACityALaneAndALaneThatCrossesIt()
     {
@@ -89,16 +79,16 @@ public class OtherModesTests
         var crossing = Pick(host, "transversalForInstersectionPopupEdit", "philippe");
 
         Assert.Equal(new[] { "Boulevard du Séminaire", "Rue Philippe" }, crossing.OrderBy(n => n));
-        Assert.Equal(("Rue Saint-Jacques", "Rue Philippe"), (Text(host, "laneForInstersectionPopupEdit"), Text(host, "transversalForInstersectionPopupEdit")));
+        Assert.Equal(("Rue Saint-Jacques", "Rue Philippe"), (host.Text("laneForInstersectionPopupEdit"), host.Text("transversalForInstersectionPopupEdit")));
         Assert.Equal("I2", host.ViewModel.SelectedIntersectionId);
         UiThread.WaitFor(() => host.Raised($"Preview:Rue Saint-Jacques / Rue Philippe, {SaintJean}"));
-        Assert.Equal("Valid:True", Last(host, "Valid"));
+        Assert.Equal("Valid:True", host.Last("Valid:"));
 
         // A lane that the crossing lane does not cross drops the crossing lane.
         Pick(host, "laneForInstersectionPopupEdit", "2e avenue");
-        Assert.Equal("", Text(host, "transversalForInstersectionPopupEdit"));
+        Assert.Equal("", host.Text("transversalForInstersectionPopupEdit"));
         Assert.Null(host.ViewModel.SelectedIntersectionId);
-        Assert.Equal("Valid:False", Last(host, "Valid"));
+        Assert.Equal("Valid:False", host.Last("Valid:"));
     }
 
     [Fact]
@@ -112,7 +102,7 @@ public class OtherModesTests
 
         Assert.Equal(6, places.Length);
         Assert.True(host.Raised("City:C2"));
-        Assert.Equal("Halte routière de Lévis", Text(host, "placePopupEdit"));
+        Assert.Equal("Halte routière de Lévis", host.Text("placePopupEdit"));
         Assert.True(UiThread.Get(() => host.Field<Control>("placeKmSpinEdit").Enabled));
         Type(host, "placeKmSpinEdit", "12");
         UiThread.WaitFor(() => host.Raised("Preview:Halte routière de Lévis km 12, Lévis"));
@@ -138,7 +128,7 @@ public class OtherModesTests
         Assert.Equal(8, aliases.Length);
         Assert.Equal(aliases.OrderBy(a => a, StringComparer.CurrentCulture), aliases);
         Assert.Equal($"Bâtiments de {SaintJean} (8)", UiThread.Get(() => host.Field<BuildingPopupControl>("buildingForAliasPopupControl").Title));
-        Assert.Equal("Hôtel de ville", Text(host, "aliasBuildingPopupEdit"));
+        Assert.Equal("Hôtel de ville", host.Text("aliasBuildingPopupEdit"));
         Assert.Equal(("L2", "188", "B7"), (host.ViewModel.SelectedLaneId, host.ViewModel.CivicNumber, host.ViewModel.SelectedBuildingId));
         UiThread.WaitFor(() => host.Raised($"Preview:Hôtel de ville, {SaintJean}"));
     }
@@ -166,9 +156,9 @@ public class OtherModesTests
         ChooseHighwayLimit(host);
 
         Assert.Equal(("Lévis", "Autoroute 20", "310", "Est"),
-            (Text(host, "cityForHighwayPopupEdit"), Text(host, "highwayPopupContainerEdit"), Text(host, "kmTextEdit"), Text(host, "DirectionLookupEdit")));
+            (host.Text("cityForHighwayPopupEdit"), host.Text("highwayPopupContainerEdit"), host.Text("kmTextEdit"), host.Text("DirectionLookupEdit")));
         Assert.True(host.Raised("City:C2"));
-        Assert.Equal("Emergency:4185550101,4185550102,4185550103", Last(host, "Emergency"));
+        Assert.Equal("Emergency:4185550101,4185550102,4185550103", host.Last("Emergency:"));
         var phones = UiThread.Get(() => host.Control.GetPhoneNumber());
         Assert.Equal(("4185550101", "4185550102", "4185550103"), (phones.PolicePhoneNumber, phones.FiremanPhoneNumber, phones.AmbulancePhoneNumber));
         UiThread.WaitFor(() => host.Raised("Preview:Autoroute 20 km 310 Est, Lévis"));
@@ -195,14 +185,14 @@ public class OtherModesTests
         Close(dialog, "cancelButton");
         UiThread.Idle(200);
         Assert.Empty(Searches());
-        Assert.Equal((310m, "310", "HL1"), (host.ViewModel.Km, Text(host, "kmTextEdit"), host.ViewModel.SelectedHighwayLimitId));
+        Assert.Equal((310m, "310", "HL1"), (host.ViewModel.Km, host.Text("kmTextEdit"), host.ViewModel.SelectedHighwayLimitId));
 
         // The direction chosen goes to the search; the limit found there brings its numbers.
         dialog = Search(() => host.Field<LookUpEdit>("DirectionLookupEdit").SelectIndex(3));
         Assert.Equal(new[] { "Ouest" }, Column(Part<GridView>(dialog, "gridView"), "DirectionName"));
         Close(dialog, "oKButton");
-        Assert.Equal(("Ouest", "HL3"), (Text(host, "DirectionLookupEdit"), host.ViewModel.SelectedHighwayLimitId));
-        Assert.Equal("Emergency:4185550121,4185550122,4185550123", Last(host, "Emergency"));
+        Assert.Equal(("Ouest", "HL3"), (host.Text("DirectionLookupEdit"), host.ViewModel.SelectedHighwayLimitId));
+        Assert.Equal("Emergency:4185550121,4185550122,4185550123", host.Last("Emergency:"));
     }
 
     [Fact]
@@ -214,26 +204,26 @@ public class OtherModesTests
         Type(host, "longitudeTextEdit", Number(-73.25m));
 
         UiThread.Do(() => host.Field<RadioGroup>("coordinateTypeRadioGroup").SelectedIndex = 1);
-        Assert.Equal(("45 °", "18 '", "-73 °", "15 '"), (Text(host, "LatitudeDegreeButtonEdit"), Text(host, "LatitudeMinuteButtonEdit"),
-            Text(host, "LongitudeDegreeButtonEdit"), Text(host, "LongitudeMinuteButtonEdit")));
+        Assert.Equal(("45 °", "18 '", "-73 °", "15 '"), (host.Text("LatitudeDegreeButtonEdit"), host.Text("LatitudeMinuteButtonEdit"),
+            host.Text("LongitudeDegreeButtonEdit"), host.Text("LongitudeMinuteButtonEdit")));
         Type(host, "LatitudeMinuteButtonEdit", "20");
-        Assert.Equal(Number(45.3333333m), Text(host, "latitudeTextEdit"));
+        Assert.Equal(Number(45.3333333m), host.Text("latitudeTextEdit"));
 
         Click(host, "showMapButton");
         Assert.True(host.Raised("Map:45.3333333, -73.25|"));
         Click(host, "detectMunicipalityFromCoordinateButton");
         UiThread.WaitFor(() => host.Raised("City:C1"));
-        Assert.Equal(SaintJean, Text(host, "cityForCoordinatePopupEdit"));
+        Assert.Equal(SaintJean, host.Text("cityForCoordinatePopupEdit"));
 
         foreach (var editor in new[] { "latitudeTextEdit", "longitudeTextEdit" })
         {
             var edit = host.Field<ButtonEdit>(editor);
             UiThread.Do(() => edit.PerformClick(edit.Properties.Buttons[0]));
-            Assert.Equal("", Text(host, editor));
+            Assert.Equal("", host.Text(editor));
         }
-        Assert.Equal(("", ""), (Text(host, "LatitudeDegreeButtonEdit"), Text(host, "LongitudeMinuteButtonEdit")));
+        Assert.Equal(("", ""), (host.Text("LatitudeDegreeButtonEdit"), host.Text("LongitudeMinuteButtonEdit")));
         Assert.Equal((false, false), UiThread.Get(() => (host.Field<Control>("showMapButton").Enabled, host.Field<Control>("detectMunicipalityFromCoordinateButton").Enabled)));
-        Assert.Equal("PinPoint:False", Last(host, "PinPoint"));
+        Assert.Equal("PinPoint:False", host.Last("PinPoint:"));
     }
 
     private sealed class FailingMapServer : ISurviCartoClient
