@@ -6,13 +6,12 @@ using DevExpress.Data.Helpers;
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum ColumnSortOrder { None, Ascending }
 
     // A column the find text is searched in (GridColumn implements it).
     public interface IDataColumnInfo
     {
         string FieldName { get; }
-        string Caption { get; }
     }
 }
 
@@ -22,11 +21,10 @@ namespace DevExpress.Data.Filtering
 
     public enum FunctionOperatorType { Custom, StartsWith, EndsWith, Contains }
 
-    public enum FilterCondition { Contains, StartsWith, Equals }
+    public enum FilterCondition { Contains }
 
     public class CriteriaOperatorCollection : List<CriteriaOperator>
     {
-        public CriteriaOperatorCollection() { }
         public CriteriaOperatorCollection(IEnumerable<CriteriaOperator> items) : base(items) { }
     }
 
@@ -43,15 +41,10 @@ namespace DevExpress.Data.Filtering
 
     public class ConstantValue : CriteriaOperator
     {
-        public ConstantValue(object value) { Value = value; }
-        internal object Value { get; }
+        public ConstantValue(object value) { }
     }
 
-    internal class OperandProperty : CriteriaOperator
-    {
-        public OperandProperty(string propertyName) { PropertyName = propertyName; }
-        public string PropertyName { get; }
-    }
+    internal class OperandProperty : CriteriaOperator { }
 
     internal enum GroupOperatorType { And, Or }
 
@@ -96,11 +89,10 @@ namespace DevExpress.Data.Filtering
         public static CriteriaOperator Create(FindSearchParserResults results, FilterCondition condition, bool isServerMode)
         {
             if (results == null || results.SearchTexts.Length == 0) return null;
-            var type = condition == FilterCondition.StartsWith ? FunctionOperatorType.StartsWith : FunctionOperatorType.Contains;
             var columns = results.ColumnNames.Length == 0 ? new[] { "*" } : results.ColumnNames;
             return new GroupOperator(GroupOperatorType.And, results.SearchTexts.Select(text =>
                 (CriteriaOperator)new GroupOperator(GroupOperatorType.Or, columns.Select(c =>
-                    (CriteriaOperator)new FunctionOperator(type, new OperandProperty(c), new ConstantValue(text))))));
+                    (CriteriaOperator)new FunctionOperator(FunctionOperatorType.Contains, new OperandProperty(), new ConstantValue(text))))));
         }
     }
 }

@@ -6,23 +6,21 @@ using DevExpress.Utils.Drawing;
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum FormatType { None, Numeric, Custom }
+    public enum HorzAlignment { Default, Near, Center }
+    public enum VertAlignment { Default, Top, Center }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum ToolTipAnchor { Default }
 
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 
     public class AppearanceOptions
     {
         public bool UseFont { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseTextOptions { get; set; }
     }
 
@@ -38,7 +36,7 @@ namespace DevExpress.Utils
         Font font; Color back, fore;
         public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = value != null; } }
         public Color BackColor { get => back; set { back = value; Options.UseBackColor = !value.IsEmpty; } }
-        public Color ForeColor { get => fore; set { fore = value; Options.UseForeColor = !value.IsEmpty; } }
+        public Color ForeColor { get => fore; set => fore = value; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public void FillRectangle(GraphicsCache cache, Rectangle bounds)
@@ -50,7 +48,7 @@ namespace DevExpress.Utils
         {
             if (Options.UseFont && font != null) c.Font = font;
             if (Options.UseBackColor && !back.IsEmpty && back.A == 255) c.BackColor = back; // Transparent: the parent shows, as by default
-            if (Options.UseForeColor && !fore.IsEmpty) c.ForeColor = fore;
+            if (!fore.IsEmpty) c.ForeColor = fore;
         }
     }
 
@@ -72,7 +70,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum LookAndFeelStyle { Flat, Skin }
     public class UserLookAndFeel
     {
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;

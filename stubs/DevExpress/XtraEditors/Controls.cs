@@ -2,7 +2,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -12,7 +11,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageAlignToText { None, LeftCenter, LeftTop, RightCenter, TopCenter, BottomCenter }
+    public enum ImageAlignToText { None, LeftCenter }
 
     public class XtraUserControl : UserControl
     {
@@ -62,10 +61,7 @@ namespace DevExpress.XtraEditors
         void Layout()
         {
             if (owner.Image == null) return;
-            owner.TextImageRelation = align == ImageAlignToText.RightCenter ? TextImageRelation.TextBeforeImage
-                : align == ImageAlignToText.TopCenter ? TextImageRelation.ImageAboveText
-                : align == ImageAlignToText.BottomCenter ? TextImageRelation.TextAboveImage
-                : align == ImageAlignToText.None ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
+            owner.TextImageRelation = align == ImageAlignToText.None ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
         }
     }
 
@@ -126,7 +122,6 @@ namespace DevExpress.XtraEditors
         public bool AutoSizeInLayoutControl { get; set; }
         public bool ReadOnly { get => readOnly; set { readOnly = value; foreach (RadioButton r in Controls) r.AutoCheck = !value; } }
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler EditValueChanged;
 
         public int SelectedIndex
         {
@@ -137,7 +132,6 @@ namespace DevExpress.XtraEditors
                 selected = value;
                 for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == value;
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
         public object EditValue
@@ -160,7 +154,7 @@ namespace DevExpress.XtraEditors
             Controls.Clear();
             foreach (var item in props.Items)
             {
-                var rb = new RadioButton { Text = item.Description, Tag = item, AutoCheck = !readOnly, Enabled = item.Enabled };
+                var rb = new RadioButton { Text = item.Description, Tag = item, AutoCheck = !readOnly };
                 rb.CheckedChanged += (s, e) => { var r = (RadioButton)s; if (r.Checked) SelectedIndex = Controls.IndexOf(r); };
                 Controls.Add(rb);
             }
@@ -178,7 +172,7 @@ namespace DevExpress.XtraEditors
         protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); LayoutItems(); }
     }
 
-    /// <summary>A check box; Properties.Caption and Text are the same caption. EditValue is Checked.</summary>
+    /// <summary>A check box; Properties.Caption and Text are the same caption.</summary>
     public class CheckEdit : CheckBox
     {
         readonly RepositoryItemCheckEdit props = new RepositoryItemCheckEdit();
@@ -190,26 +184,21 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties => props;
         public override string Text { get => base.Text; set { base.Text = value; props.Caption = value; } }
         public bool ReadOnly { get => !AutoCheck; set => AutoCheck = !value; }
-        public object EditValue { get => Checked; set => Checked = value is bool b && b; }
-        public event EventHandler EditValueChanged;
-        protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
-    /// <summary>A picture box; EditValue is an Image (or image bytes).</summary>
+    /// <summary>A picture box; EditValue is an Image.</summary>
     public class PictureEdit : PictureBox
     {
         object editValue;
         public PictureEdit() { SizeMode = PictureBoxSizeMode.Zoom; Properties.OwnerEdit = this; }
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
-        public event EventHandler EditValueChanged;
         public object EditValue
         {
             get => editValue;
             set
             {
                 editValue = value;
-                Image = value as Image ?? (value is byte[] bytes ? Image.FromStream(new MemoryStream(bytes)) : null);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                Image = value as Image;
             }
         }
     }
@@ -224,8 +213,6 @@ namespace DevExpress.XtraEditors
             if (ShowOverride != null) return ShowOverride(owner, text, caption, buttons, icon);
             return owner != null ? MessageBox.Show(owner, text, caption, buttons, icon) : MessageBox.Show(text, caption, buttons, icon);
         }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => Show(owner, text, caption, buttons, MessageBoxIcon.None);
-        public static DialogResult Show(string text, string caption) => Show(null, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
     }
 }
 
@@ -234,7 +221,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     /// <summary>An ErrorProvider: with DataSource and ContainerControl set it shows the IDataErrorInfo errors next to bound controls.</summary>
     public class DXErrorProvider : ErrorProvider, ISupportInitialize
     {
-        public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) : base(container) { }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, Simple, Numeric, RegEx, RegEx2, DateTime, Custom }
+    public enum MaskType { None, Simple, Numeric, RegEx }
 
     public class MaskProperties
     {

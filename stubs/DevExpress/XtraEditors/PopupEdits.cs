@@ -23,7 +23,6 @@ namespace DevExpress.XtraEditors
         bool open;
         int lastAutoClose = -10000;
         public event CancelEventHandler QueryPopUp;
-        public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
         public bool IsPopupOpen => open;
@@ -58,27 +57,26 @@ namespace DevExpress.XtraEditors
             form.Location = p;
             form.Activate();
             OnPopupShown(content);
-            Popup?.Invoke(this, EventArgs.Empty);
         }
 
-        public void ClosePopup() => ClosePopup(PopupCloseMode.Normal);
-        public void CancelPopup() => ClosePopup(PopupCloseMode.Cancel);
+        public void ClosePopup() => ClosePopup(false);
 
-        protected virtual void ClosePopup(PopupCloseMode mode)
+        // immediate: closed because the drop-down lost activation; the editor takes the focus back only if the drop-down had it.
+        void ClosePopup(bool immediate)
         {
             if (!open) return;
             open = false;
-            bool refocus = form.ContainsFocus || mode != PopupCloseMode.Immediate;
+            bool refocus = form.ContainsFocus || !immediate;
             form.Hide();
             if (refocus && CanFocus) Focus();
-            CloseUp?.Invoke(this, new CloseUpEventArgs(EditValue, mode != PopupCloseMode.Cancel, mode));
-            Closed?.Invoke(this, new ClosedEventArgs(mode));
+            CloseUp?.Invoke(this, new CloseUpEventArgs());
+            Closed?.Invoke(this, new ClosedEventArgs());
         }
 
         protected override void OnButtonClick(EditorButton button)
         {
-            if (button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.DropDown) return;
-            if (open) ClosePopup(PopupCloseMode.Normal);
+            if (button.Kind != ButtonPredefines.Combo) return;
+            if (open) ClosePopup();
             else if (Environment.TickCount - lastAutoClose > 300) ShowPopup();
         }
 
@@ -108,17 +106,17 @@ namespace DevExpress.XtraEditors
             protected override void OnDeactivate(EventArgs e)
             {
                 base.OnDeactivate(e);
-                if (activated && owner.open) { activated = false; owner.lastAutoClose = Environment.TickCount; owner.ClosePopup(PopupCloseMode.Immediate); }
+                if (activated && owner.open) { activated = false; owner.lastAutoClose = Environment.TickCount; owner.ClosePopup(true); }
             }
             protected override void OnVisibleChanged(EventArgs e) { if (!Visible) activated = false; base.OnVisibleChanged(e); }
             protected override void OnKeyDown(KeyEventArgs e)
             {
-                if (e.KeyCode == Keys.Escape) { e.Handled = true; owner.ClosePopup(PopupCloseMode.Cancel); return; }
+                if (e.KeyCode == Keys.Escape) { e.Handled = true; owner.ClosePopup(); return; }
                 base.OnKeyDown(e);
             }
             protected override void OnFormClosing(FormClosingEventArgs e)
             {
-                if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; owner.ClosePopup(PopupCloseMode.Cancel); }
+                if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; owner.ClosePopup(); }
                 base.OnFormClosing(e);
             }
         }
@@ -145,8 +143,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
         protected override string EditText(object value) => Properties.GetDisplayText(value);
-        /// <summary>The data-source row of the current EditValue, or null.</summary>
-        public object GetSelectedDataRow() { int i = Properties.FindIndex(EditValue); return i < 0 ? null : Properties.GetItems()[i]; }
 
         protected override void OnPropertiesChanged()
         {
@@ -185,7 +181,7 @@ namespace DevExpress.XtraEditors
         void Choose(int index)
         {
             SelectIndex(index);
-            ClosePopup(PopupCloseMode.Normal);
+            ClosePopup();
         }
         /// <summary>Selects row <paramref name="index"/> of the data source as the operator does (raises EditValueChanging).</summary>
         public bool SelectIndex(int index)

@@ -77,7 +77,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Raises EditValueChanging; returns false if a handler cancelled.</summary>
         protected bool RaiseEditValueChanging(object newValue)
         {
-            var e = new ChangingEventArgs(editValue, newValue);
+            var e = new ChangingEventArgs(newValue);
             EditValueChanging?.Invoke(this, e);
             return !e.Cancel;
         }
@@ -142,13 +142,12 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
-        /// <summary>Clicks an editor button as the mouse does: raises ButtonPressed then ButtonClick
+        /// <summary>Clicks an editor button as the mouse does: raises ButtonPressed, then ButtonClick
         /// (on Properties and on the editor). Disabled buttons do nothing.</summary>
         public void PerformClick(EditorButton button)
         {
             if (button == null || !button.Enabled || !Enabled) return;
             var e = new ButtonPressedEventArgs(button);
-            Properties.RaiseButtonPressed(e);
             ButtonPressed?.Invoke(this, e);
             Properties.RaiseButtonClick(e);
             ButtonClick?.Invoke(this, e);
@@ -213,17 +212,12 @@ namespace DevExpress.XtraEditors
                     switch (Button.Kind)
                     {
                         case ButtonPredefines.Combo:
-                        case ButtonPredefines.DropDown:
                             g.FillPolygon(br, new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 3) }); break;
                         case ButtonPredefines.Ellipsis:
                             for (int i = -1; i <= 1; i++) g.FillRectangle(br, cx + i * 4 - 1, cy, 2, 2); break;
                         case ButtonPredefines.Delete:
                         case ButtonPredefines.Close:
-                        case ButtonPredefines.Clear:
                             g.DrawLine(pen, cx - 3, cy - 3, cx + 3, cy + 3); g.DrawLine(pen, cx + 3, cy - 3, cx - 3, cy + 3); break;
-                        default:
-                            if (Button.ImageOptions.Image != null) g.DrawImage(Button.ImageOptions.Image, cx - Button.ImageOptions.Image.Width / 2, cy - Button.ImageOptions.Image.Height / 2);
-                            else TextRenderer.DrawText(g, Button.Caption, Font, r, c); break;
                     }
             }
         }
@@ -234,7 +228,7 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
-        public decimal Value { get => EditValue == null ? 0m : Convert.ToDecimal(EditValue); set => EditValue = value; }
+        public decimal Value => EditValue == null ? 0m : Convert.ToDecimal(EditValue);
         protected override string EditText(object value) => value == null ? "" : Convert.ToDecimal(value).ToString("g29");
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -242,7 +236,7 @@ namespace DevExpress.XtraEditors
             if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !ReadOnly)
             {
                 e.Handled = true;
-                decimal v = Properties.Clamp(Value + (e.KeyCode == Keys.Up ? Properties.Increment : -Properties.Increment));
+                decimal v = Properties.Clamp(Value + (e.KeyCode == Keys.Up ? 1m : -1m));
                 if (CommitUserValue(v)) RefreshText();
             }
         }
@@ -251,9 +245,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Holds the focused-editor appearance; editors with StyleController set take AppearanceFocused.BackColor while focused.</summary>
     public class StyleController : Component, ISupportInitialize
     {
-        public StyleController() { }
         public StyleController(IContainer container) { container?.Add(this); }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }

@@ -110,12 +110,9 @@ namespace DevExpress.XtraGrid.Views.Base
         CriteriaOperator CreateFindCriteria() => findText == "" ? null
             : DxFtsContainsHelperAlt.Create(new FindSearchParser().Parse(findText, GetFindToColumnsCollection()), FilterCondition.Contains, false);
 
-        internal CriteriaOperator ActiveFindCriteria { get; private set; }
-
         // Runs before the new filter reaches the rows; the base applies it.
         protected virtual void UpdateDataControllerFilter(CriteriaOperator criteria)
         {
-            ActiveFindCriteria = criteria;
             dirty = focusFirst = true;
             EnsureData();
         }
@@ -237,7 +234,6 @@ namespace DevExpress.XtraGrid.Views.Base
                         res = e.Handled ? e.Result : DefaultCompare(col, v1, v2);
                     }
                     else res = DefaultCompare(col, v1, v2);
-                    if (info.SortOrder == ColumnSortOrder.Descending) res = -res;
                     if (res != 0) return res;
                 }
                 return a.CompareTo(b);
@@ -247,7 +243,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         int DefaultCompare(GridColumn col, object a, object b)
         {
-            if (col.ColumnEdit is RepositoryItemLookUpEdit || col.SortMode == ColumnSortMode.DisplayText)
+            if (col.ColumnEdit is RepositoryItemLookUpEdit)
                 return string.Compare(GetDisplayTextByColumnValue(col, a), GetDisplayTextByColumnValue(col, b), StringComparison.CurrentCulture);
             if (a == null || a is DBNull) return b == null || b is DBNull ? 0 : -1;
             if (b == null || b is DBNull) return 1;
@@ -381,16 +377,15 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        public RowCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, GridColumn column, int rowHandle, object cellValue, string displayText)
+        public RowCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, GridColumn column, int rowHandle, string displayText)
         {
-            Cache = cache; Bounds = bounds; Appearance = appearance; Column = column; RowHandle = rowHandle; CellValue = cellValue; DisplayText = displayText ?? "";
+            Cache = cache; Bounds = bounds; Appearance = appearance; Column = column; RowHandle = rowHandle; DisplayText = displayText ?? "";
         }
         public GraphicsCache Cache { get; }
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
         public GridColumn Column { get; }
         public int RowHandle { get; }
-        public object CellValue { get; }
         public string DisplayText { get; set; }
         // Set when the handler painted the cell; the default drawing is then skipped.
         public bool Handled { get; set; }

@@ -81,9 +81,7 @@ namespace DevExpress.XtraGrid.Columns
         readonly ColumnView view;
         internal GridColumnCollection(ColumnView view) { this.view = view; }
 
-        public int Count => list.Count;
         public GridColumn this[int index] => list[index];
-        public void Add(GridColumn column) => AddRange(new[] { column });
         public void AddRange(GridColumn[] columns)
         {
             foreach (var c in columns) { c.View = view; list.Add(c); }
@@ -121,7 +119,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
         public GridColumn Column { get; }
-        public ColumnSortOrder SortOrder { get; internal set; }
+        public ColumnSortOrder SortOrder { get; }
     }
 
     // The sort columns in priority order.
@@ -132,9 +130,7 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
 
         public int Count => list.Count;
-        public GridColumnSortInfo this[int index] => list[index];
-        public void Add(GridColumnSortInfo info) => Set(info.Column, Count, info.SortOrder);
-        public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) Add(i); }
+        public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) Set(i.Column, Count, i.SortOrder); }
         public void Clear() { list.Clear(); view.OnColumnsChanged(true); }
         public IEnumerator<GridColumnSortInfo> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms library (not the real product): DevExpress.XtraGrid.Views.Grid (GridView, its options and custom-draw args), its view info (layout and painting) and handler (mouse and keys), and the placeholder banded/card view-info namespaces.
+// Stand-in for the DevExpress WinForms library (not the real product): DevExpress.XtraGrid.Views.Grid (GridView, its options and custom-draw args), its view info (layout and painting) and handler (mouse and keys).
 using System;
 using System.Drawing;
 using System.Linq;
@@ -56,9 +56,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class ColumnHeaderCustomDrawEventArgs : EventArgs
     {
-        public ColumnHeaderCustomDrawEventArgs(GraphicsCache cache, GridColumn column, HeaderObjectInfoArgs info) { Cache = cache; Column = column; Info = info; }
-        public GraphicsCache Cache { get; }
-        public GridColumn Column { get; }
+        public ColumnHeaderCustomDrawEventArgs(HeaderObjectInfoArgs info) { Info = info; }
         public HeaderObjectInfoArgs Info { get; }
         public Rectangle Bounds => Info.Bounds;
         public bool Handled { get; set; }
@@ -119,7 +117,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
                 var r = new Rectangle(x, bounds.Y, w, HeaderHeight);
                 var info = new HeaderObjectInfoArgs { Bounds = r, CaptionRect = Rectangle.Inflate(r, -4, 0), Caption = col.GetCaption() };
                 if (col.SortOrder != DevExpress.Data.ColumnSortOrder.None) info.InnerElements.Add(col.SortOrder);
-                var e = new ColumnHeaderCustomDrawEventArgs(cache, col, info);
+                var e = new ColumnHeaderCustomDrawEventArgs(info);
                 View.RaiseCustomDrawColumnHeader(e);
                 if (e.Handled) continue;
                 g.FillRectangle(SystemBrushes.Control, r);
@@ -128,10 +126,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
                 if (info.InnerElements.Count > 0)
                 {
                     int cx = r.Right - 12, cy = r.Y + r.Height / 2;
-                    var up = col.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending;
-                    g.FillPolygon(SystemBrushes.ControlDarkDark, up
-                        ? new[] { new Point(cx - 4, cy + 2), new Point(cx + 4, cy + 2), new Point(cx, cy - 3) }
-                        : new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 3) });
+                    g.FillPolygon(SystemBrushes.ControlDarkDark, new[] { new Point(cx - 4, cy + 2), new Point(cx + 4, cy + 2), new Point(cx, cy - 3) });
                     caption.Width = Math.Max(0, Math.Min(caption.Width, cx - 6 - caption.X));
                 }
                 cache.DrawText(info.Caption, View.Appearance.HeaderPanel.Font, SystemColors.ControlText, caption);
@@ -149,7 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
                     var r = new Rectangle(x, y, w - 1, rowHeight - 1);
                     var value = View.GetRowCellValue(h, col);
                     var app = new AppearanceObject { Font = View.Appearance.Row.Font, BackColor = back, ForeColor = fore };
-                    var e = new RowCellCustomDrawEventArgs(cache, r, app, col, h, value, View.GetDisplayTextByColumnValue(col, value));
+                    var e = new RowCellCustomDrawEventArgs(cache, r, app, col, h, View.GetDisplayTextByColumnValue(col, value));
                     View.RaiseCustomDrawCell(e);
                     if (!e.Handled)
                     {

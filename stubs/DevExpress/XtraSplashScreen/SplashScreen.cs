@@ -8,7 +8,7 @@ namespace DevExpress.XtraSplashScreen
 {
     /// <summary>Shows an instance of the wait-form type, non-modal, centred on the parent form.
     /// CloseWaitForm hides it after ClosingDelay ms (IsSplashFormVisible is false at once).</summary>
-    public class SplashScreenManager : IDisposable
+    public class SplashScreenManager
     {
         readonly Form parentForm;
         readonly Type formType;
@@ -20,8 +20,6 @@ namespace DevExpress.XtraSplashScreen
         }
         public int ClosingDelay { get; set; }
         public bool IsSplashFormVisible { get; private set; }
-        /// <summary>The wait form currently shown (or closing), else null.</summary>
-        public Form SplashForm => form;
 
         public void ShowWaitForm()
         {
@@ -56,7 +54,6 @@ namespace DevExpress.XtraSplashScreen
             if (IsSplashFormVisible || form == null) return;
             form.Close(); form.Dispose(); form = null;
         }
-        public void Dispose() { IsSplashFormVisible = false; CloseNow(); closeTimer?.Dispose(); }
     }
 }
 
@@ -72,7 +69,6 @@ namespace DevExpress.XtraWaitForm
         }
         public virtual void SetCaption(string caption) { }
         public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 
     /// <summary>Shows a caption, a description and a moving marquee bar.</summary>
@@ -88,8 +84,6 @@ namespace DevExpress.XtraWaitForm
         }
         public string Caption { get => caption; set { caption = value ?? ""; Refresh(); } }
         public string Description { get => description; set { description = value ?? ""; Refresh(); } }
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
         public DevExpress.Utils.AppearanceObject AppearanceCaption { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject AppearanceDescription { get; } = new DevExpress.Utils.AppearanceObject();
         protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); timer.Enabled = Visible; }
@@ -99,8 +93,8 @@ namespace DevExpress.XtraWaitForm
             var g = e.Graphics; int h = Height / 3;
             var capFont = AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : new Font(Font, FontStyle.Bold);
             var descFont = AppearanceDescription.Options.UseFont ? AppearanceDescription.Font : Font;
-            if (ShowCaption) TextRenderer.DrawText(g, caption, capFont, new Rectangle(0, 0, Width, h), ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
-            if (ShowDescription) TextRenderer.DrawText(g, description, descFont, new Rectangle(0, h, Width, h), ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(g, caption, capFont, new Rectangle(0, 0, Width, h), ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(g, description, descFont, new Rectangle(0, h, Width, h), ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
             var bar = new Rectangle(0, 2 * h + h / 3, Width - 1, h / 3);
             g.DrawRectangle(SystemPens.ControlDark, bar);
             int w = bar.Width / 4, x = bar.Left + (bar.Width + w) * phase / 100 - w;

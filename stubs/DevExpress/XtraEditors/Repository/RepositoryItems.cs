@@ -12,13 +12,10 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItem : Component, ISupportInitialize
     {
-        bool readOnly;
         public string Name { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool AutoHeight { get; set; } = true;
-        public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
-        public object Tag { get; set; }
         /// <summary>The editor that owns these properties (null for grid repository items).</summary>
         public Control OwnerEdit { get; internal set; }
         internal event EventHandler Changed;
@@ -78,8 +75,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => style; set { style = value; OnChanged(); } }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
-        internal void RaiseButtonPressed(ButtonPressedEventArgs e) => ButtonPressed?.Invoke(OwnerEdit, e);
         internal void RaiseButtonClick(ButtonPressedEventArgs e) => ButtonClick?.Invoke(OwnerEdit, e);
     }
 
@@ -98,14 +93,12 @@ namespace DevExpress.XtraEditors.Repository
         }
         public Size PopupFormSize { get; set; }
         public bool ShowPopupCloseButton { get; set; } = true;
-        public bool PopupSizeable { get; set; } = true;
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         public decimal MaxValue { get; set; }
         public decimal MinValue { get; set; }
-        public decimal Increment { get; set; } = 1m;
         public bool IsFloatValue { get; set; } = true;
 
         public override object ParseText(string text)
@@ -193,6 +186,5 @@ namespace DevExpress.XtraEditors.Repository
     {
         public BorderStyles BorderStyle { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public PictureBoxSizeMode SizeMode { get; set; } = PictureBoxSizeMode.Zoom;
     }
 }
