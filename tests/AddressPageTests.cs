@@ -63,6 +63,19 @@ public class AddressPageTests
     }
 
     [Fact]
+    public void APopupClosedWithoutAChoiceOpensAgainWithAnEmptyFind()
+    {
+        using var host = new ControlHost();
+        var popup = host.OpenPopup("cityPopupContainerEdit");
+        Assert.Single(Found(ControlHost.Grid(popup), "SAINT JEAN"));
+        UiThread.Do(() => Button(popup, "cancelButton").PerformClick());
+
+        var grid = ControlHost.Grid(host.OpenPopup("cityPopupContainerEdit"));
+        Assert.Equal("", UiThread.Get(() => grid.Controls.OfType<FindControl>().Single().FindEdit.Text));
+        Assert.Equal(4, Found(grid).Length);
+    }
+
+    [Fact]
     public void PopupFindIsPhoneticIgnoresAccentsAndPutsTheBestMatchesFirst()
     {
         using var host = new ControlHost();

@@ -138,6 +138,8 @@ namespace DevExpress.XtraGrid.Views.Base
             FindPanel = null;
             p.Parent?.Controls.Remove(p);
             p.Dispose();
+            // Closing the find panel clears its find text, as the library does by default.
+            FindFilterText = "";
         }
 
         // Columns searched by the find text: FindFilterColumns "*" = all visible ones, else ';'-separated field names.
