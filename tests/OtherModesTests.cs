@@ -226,6 +226,23 @@ public class OtherModesTests
         Assert.Equal("PinPoint:False", host.Last("PinPoint:"));
     }
 
+    [Fact]
+    public void ADegreeTypedWithItsSignTakesEffectOnceItIsANumber()
+    {
+        using var host = new ControlHost();
+        Click(host, "coordinateCheckButton");
+        Type(host, "latitudeTextEdit", Number(45.3m));
+        Type(host, "longitudeTextEdit", Number(-73.45m));
+        UiThread.Do(() => host.Field<RadioGroup>("coordinateTypeRadioGroup").SelectedIndex = 1);
+
+        Type(host, "LongitudeDegreeButtonEdit", "-");
+        Assert.Equal(Number(-73.45m), host.Text("longitudeTextEdit"));
+        Type(host, "LongitudeDegreeButtonEdit", "7", 1, 0);
+        Type(host, "LongitudeDegreeButtonEdit", "2", 2, 0);
+        Assert.Equal(Number(-72.45m), host.Text("longitudeTextEdit"));
+        UiThread.WaitFor(() => host.Raised($"Preview:{Number(45.3m)}, {Number(-72.45m)}"));
+    }
+
     private sealed class FailingMapServer : ISurviCartoClient
     {
         public Task<string> GetMunicipalityIdAsync(decimal latitude, decimal longitude) => throw new TimeoutException("délai dépassé");

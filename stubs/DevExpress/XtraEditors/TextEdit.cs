@@ -25,7 +25,9 @@ namespace DevExpress.XtraEditors
             props.OwnerEdit = this;
             props.Changed += (s, e) => OnPropertiesChanged();
             // An empty editor writes null (not DBNull, which Mono's Binding cannot store in a nullable property).
-            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.DataSourceNullValue = null; };
+            // Mono's Binding constructor drops formattingEnabled, which the designer asks for: a value that
+            // cannot be converted then leaves the source as it was instead of throwing.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) { b.DataSourceNullValue = null; b.FormattingEnabled = true; } };
         }
         protected virtual RepositoryItemTextEdit CreateProperties() => new RepositoryItemTextEdit();
         public RepositoryItemTextEdit Properties => props;
