@@ -9,6 +9,7 @@ using Cause.AddressSelection.BusinessLayer.Records;
 using Cause.AddressSelection.BusinessLayer.ViewModels;
 using Cause.AddressSelection.BusinessLayer.ViewModels.Interfaces;
 using Cause.AddressSelection.Models;
+using Cause.AddressSelection.Models.DataTransfertObjects;
 using Cause.AddressSelection.Models.DataTransfertObjects.AddressSelection;
 using Cause.AddressSelection.Models.Entities;
 using Selmezo.Core.Domain.Views;
@@ -126,6 +127,17 @@ public class BusinessLayerTests
     }
 
     [Fact]
+    public void AUnitIsPreviewedOnlyWithACivicNumber()
+    {
+        SelectCity("C1");
+        vm.CivicNumber = "130";
+        vm.SetSelectedLane(new PopupSelectionDetails { Id = "L1" });
+        vm.UnitNumber = "2";
+        vm.ClearSelectedCivicNumber();
+        Assert.Equal($"Rue Saint-Jacques, {SaintJean}", vm.GetAddressPreview());
+    }
+
+    [Fact]
     public void ValidityChangesArePerMode()
     {
         var validity = new List<bool>();
@@ -171,6 +183,14 @@ public class BusinessLayerTests
         Assert.Null(location.LongitudeDegree);
         Assert.Null(vm.Coordinate);
         Assert.Equal(new[] { true, false }, pins);
+    }
+
+    [Fact]
+    public void ADegreeOfZeroKeepsTheSignOfTheCoordinate()
+    {
+        vm.LocationViewModel.Latitude = -0.5m;
+        vm.LocationViewModel.LatitudeSeconds = 10;
+        Assert.Equal(-0.5027778m, vm.Latitude);
     }
 
     [Fact]
@@ -222,6 +242,24 @@ public class BusinessLayerTests
         copy.SetInitialAddress(vm);
         Assert.Equal((AddressSearchMode.Highway, "H35-C1", 5m), (copy.CurrentSearchMode, copy.SelectedHighwayId, copy.Km));
         Assert.Equal(vm.GetAddressPreview(), copy.GetAddressPreview());
+    }
+
+    [Fact]
+    public void AnExternalAddressReplacesTheWholeAddress()
+    {
+        vm.CurrentSearchMode = AddressSearchMode.Highway;
+        vm.SelectedCityId = "C2";
+        vm.SelectedHighwayId = "H20-C2";
+        vm.Km = 310;
+        vm.SelectedHighwayLimitId = "HL1";
+        vm.UnitTypeSelected = "LT2";
+        vm.LocationId = "SELMEZO26052009-4";
+        vm.SetAddressFromExternalSource(new ExternalAddressSelection { CityName = "Lévis", LaneName = "Rue Saint-Laurent", CivicNumber = "100" });
+        view.Pump(vm.BuildingLoadingTask);
+
+        Assert.Equal((AddressSearchMode.Address, "100 Rue Saint-Laurent, Lévis"), (vm.CurrentSearchMode, vm.GetAddressPreview()));
+        Assert.All(new object[] { vm.SelectedHighwayId, vm.SelectedHighwayLimitId, vm.Km, vm.UnitTypeSelected, vm.PolicePhoneNumber }, Assert.Null);
+        Assert.Equal(AddressSelectionViewModel.DefaultLocationId, vm.LocationId);
     }
 
     [Fact]

@@ -143,8 +143,9 @@ public class AddressLocationViewModel : NotifyPropertyChangedBase
 
     /// <summary>
     /// Joins degrees, minutes and seconds into decimal degrees; missing minutes or seconds count as 0.
+    /// A degree of 0 carries no sign: the value is negative when it was negative before.
     /// </summary>
-    public static decimal? ToDecimalDegrees(int? degree, int? minutes, decimal? seconds)
+    public static decimal? ToDecimalDegrees(int? degree, int? minutes, decimal? seconds, bool wasNegative)
     {
         if (degree == null && minutes == null && seconds == null)
         {
@@ -152,14 +153,14 @@ public class AddressLocationViewModel : NotifyPropertyChangedBase
         }
 
         var absolute = Math.Abs(degree ?? 0) + (minutes ?? 0) / 60m + (seconds ?? 0m) / 3600m;
-        return Math.Round(degree < 0 ? -absolute : absolute, DegreesDecimals);
+        return Math.Round(degree < 0 || (degree ?? 0) == 0 && wasNegative ? -absolute : absolute, DegreesDecimals);
     }
 
     private void UpdateLatitudeFromParts()
     {
         if (!synchronizing)
         {
-            Synchronize(() => Latitude = ToDecimalDegrees(latitudeDegree, latitudeMinutes, latitudeSeconds));
+            Synchronize(() => Latitude = ToDecimalDegrees(latitudeDegree, latitudeMinutes, latitudeSeconds, latitude < 0));
         }
     }
 
@@ -167,7 +168,7 @@ public class AddressLocationViewModel : NotifyPropertyChangedBase
     {
         if (!synchronizing)
         {
-            Synchronize(() => Longitude = ToDecimalDegrees(longitudeDegree, longitudeMinutes, longitudeSeconds));
+            Synchronize(() => Longitude = ToDecimalDegrees(longitudeDegree, longitudeMinutes, longitudeSeconds, longitude < 0));
         }
     }
 

@@ -229,6 +229,15 @@ public partial class AddressSelectionViewModel
             SetTransversal(transversal?.Id, transversal?.Name ?? address.TransversalLaneName?.Trim());
             SetCivicNumber(address.CivicNumber?.Trim());
             UnitNumber = address.UnitNumber;
+            // What the external address does not carry is emptied, as SetInitialAddress does.
+            SetBuilding(null, null);
+            UnitTypeSelected = null;
+            SetHighway(null, null);
+            SelectedHighwayLimitId = null;
+            Km = null;
+            DirectionId = null;
+            SetPlace(null, null);
+            LocationId = DefaultLocationId;
             LocationViewModel.Latitude = address.Latitude;
             LocationViewModel.Longitude = address.Longitude;
             PhoneNumber = address.PhoneNumber;

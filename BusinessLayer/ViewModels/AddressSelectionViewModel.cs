@@ -331,7 +331,7 @@ public partial class AddressSelectionViewModel : NotifyPropertyChangedBase, IAdd
             AddressSearchMode.BuildingAlias => selectedBuildingAliasName,
             AddressSearchMode.Highway => Join(" ", selectedHighwayName, KmText, Direction),
             AddressSearchMode.Coordinate => CoordinateFormatted,
-            _ => Join(" ", Join("-", unitNumber, civicNumber), selectedLaneName)
+            _ => Join(" ", Join("-", IsSet(civicNumber) ? unitNumber : null, civicNumber), selectedLaneName)
                 + (string.IsNullOrWhiteSpace(selectedTransversalLaneName) ? "" : $" (coin {selectedTransversalLaneName.Trim()})"),
         };
         return Join(", ", location, cityName);
