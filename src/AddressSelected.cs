@@ -73,7 +73,8 @@ public class AddressSelected(bool isIntersection = false) : IAddressSelection, I
         SelectedBuildingId = address.SelectedBuildingId;
         // When the source is a highway, its highway id is stored in SelectedLaneId, so lane and
         // highway ids share one field here; SelectedHighwayId itself is not copied and stays null.
-        SelectedLaneId = address.Highway ? address.SelectedHighwayId : address.SelectedLaneId;
+        // A source that is itself a copy already holds its highway id in SelectedLaneId.
+        SelectedLaneId = address.Highway && address is not AddressSelected ? address.SelectedHighwayId : address.SelectedLaneId;
         SelectedTransversalLaneId = address.SelectedTransversalLaneId;
         SelectedIntersectionId = address.SelectedIntersectionId;
         LocationPrecisionSelected = address.LocationPrecisionSelected;

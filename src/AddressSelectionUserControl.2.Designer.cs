@@ -1582,7 +1582,7 @@ namespace Cause.AddressSelection.PresentationLayer
             LatitudeDegreeButtonEdit.Properties.Appearance.Options.UseFont = true;
             LatitudeDegreeButtonEdit.Properties.DisplayFormat.FormatString = "00 °";
             LatitudeDegreeButtonEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-            LatitudeDegreeButtonEdit.Properties.Mask.EditMask = "-?0*(180|1[0-7][0-9]|[1-9][0-9]|[0-9])";
+            LatitudeDegreeButtonEdit.Properties.Mask.EditMask = "-?0*(90|[1-8][0-9]|[0-9])";
             LatitudeDegreeButtonEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             LatitudeDegreeButtonEdit.Size = new System.Drawing.Size(45, 26);
             LatitudeDegreeButtonEdit.StyleController = styleController1;

@@ -494,6 +494,7 @@ namespace Cause.AddressSelection.PresentationLayer
             intersectionCheckButton.TabStop = false;
             coordinateCheckButton.TabStop = false;
             placeCheckButton.TabStop = false;
+            buildingAliasCheckButton.TabStop = false;
         }
 
         /// <summary>

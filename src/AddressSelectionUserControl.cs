@@ -401,10 +401,9 @@ namespace Cause.AddressSelection.PresentationLayer
             // mode selector for searchModeTabControl.
             searchModeTabControl.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
 
-            // Any exception thrown while the view model, bindings and popups are set up is
-            // swallowed, so the designer can still open the control. If one is caught, viewModel
-            // and the remaining wiring may be missing, and later calls that use viewModel will
-            // throw.
+            // An exception thrown while the view model, bindings and popups are set up is
+            // swallowed only in design mode, so the designer can still open the control; at run
+            // time it reaches the caller.
             try
             {
                 if (!IsDesignMode)
@@ -457,7 +456,7 @@ namespace Cause.AddressSelection.PresentationLayer
                     DisableTabStopOnModeButton();
                 }
             }
-            catch (Exception)
+            catch (Exception) when (IsDesignMode)
             {
                 //mettre un debugbreakpoint ici si vous voulez déboguer dans le designer vs
             }

@@ -1,6 +1,7 @@
 using Cause.AddressSelection.PresentationLayer;
 using Cause.AddressSelection.PresentationLayer.Popups;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Selmezo.SurviCarto.Client;
@@ -131,6 +132,14 @@ public class OtherModesTests
         Assert.Equal("Hôtel de ville", host.Text("aliasBuildingPopupEdit"));
         Assert.Equal(("L2", "188", "B7"), (host.ViewModel.SelectedLaneId, host.ViewModel.CivicNumber, host.ViewModel.SelectedBuildingId));
         UiThread.WaitFor(() => host.Raised($"Preview:Hôtel de ville, {SaintJean}"));
+
+        // Sorted by the lane column, as a click on its header does: the aliases holding the find text still come first.
+        var popup = host.OpenPopup("aliasBuildingPopupEdit");
+        var grid = ControlHost.Grid(popup);
+        ControlHost.Find(grid, "C");
+        var view = (GridView)grid.MainView;
+        UiThread.Do(() => { view.BeginSort(); view.ClearSorting(); ((GridColumn)ControlHost.Member(popup, "colLaneId")).SortIndex = 0; view.EndSort(); });
+        Assert.Equal(new[] { "Centre des Patriotes;Clinique du Centre", "Clinique du Centre", "Carré Saint-Jacques" }, ControlHost.Rows(grid).Take(3));
     }
 
     /// <summary>Searches km 310 East from the search button and takes the one limit found (HL1).</summary>
@@ -162,6 +171,9 @@ public class OtherModesTests
         var phones = UiThread.Get(() => host.Control.GetPhoneNumber());
         Assert.Equal(("4185550101", "4185550102", "4185550103"), (phones.PolicePhoneNumber, phones.FiremanPhoneNumber, phones.AmbulancePhoneNumber));
         UiThread.WaitFor(() => host.Raised("Preview:Autoroute 20 km 310 Est, Lévis"));
+        // The selection, a copy, carries the highway in its lane id, and so does a copy of it.
+        var selection = UiThread.Get(() => host.Control.GetAddressSelected()).AddressSelection;
+        Assert.Equal(("H20-C2", "H20-C2"), (selection.SelectedLaneId, new AddressSelected(selection).SelectedLaneId));
     }
 
     [Fact]

@@ -37,19 +37,23 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
 
         private void GridView_EndSorting(object sender, EventArgs e)
         {
-            ControlInvokeRequired(waitingPanel, () => { waitingPanel.Visible = false; });
+            Action hide = () => { waitingPanel.Visible = false; };
+            if (!ControlInvokeRequired(waitingPanel, hide))
+                hide();
         }
 
         private void GridView_StartSorting(object sender, EventArgs e)
         {
-            ControlInvokeRequired(label1, () =>
+            Action show = () =>
             {
                 label1.Text = "Affichage des bâtiments en cours...";
                 waitingPanel.Visible = true;
                 // DoEvents lets the waiting panel paint before the sort blocks the UI thread;
                 // without it the panel would only show once the sort is over.
                 Application.DoEvents();
-            });
+            };
+            if (!ControlInvokeRequired(label1, show))
+                show();
         }
 
         public void SetCityColumnVisibility(bool visible)
@@ -71,19 +75,23 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
 
         private void GridView_AfterActiveFilterChanged()
         {
-            ControlInvokeRequired(waitingPanel, () => { waitingPanel.Visible = false; });
+            Action hide = () => { waitingPanel.Visible = false; };
+            if (!ControlInvokeRequired(waitingPanel, hide))
+                hide();
         }
 
         private void GridView_BeforeActiveFilterChanged()
         {
-            ControlInvokeRequired(label1, () =>
+            Action show = () =>
             {
                 // The message quotes the find text, which the grid applies after its 500 ms find
                 // delay.
                 label1.Text = "Recherche \"" + gridView.FindFilterText + "\" en cours...";
                 waitingPanel.Visible = true;
                 Application.DoEvents();
-            });
+            };
+            if (!ControlInvokeRequired(label1, show))
+                show();
         }
 
         [Bindable(true)]

@@ -22,8 +22,8 @@ public static class CustomColumnSortingStartingWithNumberHelper
         {
             // Needs at least one visible column.
             var firstColumn = gridView.VisibleColumns[0];
-            var firstColumnValue1 = gridView.GetDisplayTextByColumnValue(firstColumn, e.Value1);
-            var firstColumnValue2 = gridView.GetDisplayTextByColumnValue(firstColumn, e.Value2);
+            var firstColumnValue1 = gridView.GetDisplayTextByColumnValue(firstColumn, gridView.GetListSourceRowCellValue(e.ListSourceRowIndex1, firstColumn));
+            var firstColumnValue2 = gridView.GetDisplayTextByColumnValue(firstColumn, gridView.GetListSourceRowCellValue(e.ListSourceRowIndex2, firstColumn));
             var searchText = gridView.FindFilterText;
 
             var compare = CompareValueInFirstColumn(firstColumnValue1, searchText, firstColumnValue2);

@@ -231,7 +231,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     int res;
                     if (col.SortMode == ColumnSortMode.Custom && CustomColumnSort != null)
                     {
-                        var e = new CustomColumnSortEventArgs(col, v1, v2);
+                        var e = new CustomColumnSortEventArgs(col, v1, v2, a, b);
                         CustomColumnSort(this, e);
                         res = e.Handled ? e.Result : DefaultCompare(col, v1, v2);
                     }
@@ -296,6 +296,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, string fieldName) { EnsureData(); return GetListValue(ListIndex(rowHandle), fieldName); }
         internal object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
+        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => GetListValue(listSourceRowIndex, column?.FieldName);
 
         // The cell text as shown, lookup display text included.
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
@@ -367,10 +368,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnSortEventArgs : EventArgs
     {
-        public CustomColumnSortEventArgs(GridColumn column, object value1, object value2) { Column = column; Value1 = value1; Value2 = value2; }
+        public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, int listSourceRowIndex1, int listSourceRowIndex2)
+        {
+            Column = column; Value1 = value1; Value2 = value2; ListSourceRowIndex1 = listSourceRowIndex1; ListSourceRowIndex2 = listSourceRowIndex2;
+        }
         public GridColumn Column { get; }
         public object Value1 { get; }
         public object Value2 { get; }
+        // The data-source indexes of the two rows compared.
+        public int ListSourceRowIndex1 { get; }
+        public int ListSourceRowIndex2 { get; }
         public int Result { get; set; }
         public bool Handled { get; set; }
     }
