@@ -37,23 +37,19 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
 
         private void GridView_EndSorting(object sender, EventArgs e)
         {
-            Action hide = () => { waitingPanel.Visible = false; };
-            if (!ControlInvokeRequired(waitingPanel, hide))
-                hide();
+            RunWithInvokeIfRequired(waitingPanel, () => { waitingPanel.Visible = false; });
         }
 
         private void GridView_StartSorting(object sender, EventArgs e)
         {
-            Action show = () =>
+            RunWithInvokeIfRequired(label1, () =>
             {
                 label1.Text = "Affichage des bâtiments en cours...";
                 waitingPanel.Visible = true;
                 // DoEvents lets the waiting panel paint before the sort blocks the UI thread;
                 // without it the panel would only show once the sort is over.
                 Application.DoEvents();
-            };
-            if (!ControlInvokeRequired(label1, show))
-                show();
+            });
         }
 
         public void SetCityColumnVisibility(bool visible)
@@ -75,23 +71,19 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
 
         private void GridView_AfterActiveFilterChanged()
         {
-            Action hide = () => { waitingPanel.Visible = false; };
-            if (!ControlInvokeRequired(waitingPanel, hide))
-                hide();
+            RunWithInvokeIfRequired(waitingPanel, () => { waitingPanel.Visible = false; });
         }
 
         private void GridView_BeforeActiveFilterChanged()
         {
-            Action show = () =>
+            RunWithInvokeIfRequired(label1, () =>
             {
                 // The message quotes the find text, which the grid applies after its 500 ms find
                 // delay.
                 label1.Text = "Recherche \"" + gridView.FindFilterText + "\" en cours...";
                 waitingPanel.Visible = true;
                 Application.DoEvents();
-            };
-            if (!ControlInvokeRequired(label1, show))
-                show();
+            });
         }
 
         [Bindable(true)]
@@ -293,6 +285,15 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
                 return;
             Cursor = Cursors.Default;
             Enabled = true;
+        }
+
+        /// <summary>
+        /// Runs the action on the control's thread, marshalled there or run here.
+        /// </summary>
+        private void RunWithInvokeIfRequired(Control c, Action a)
+        {
+            if (!ControlInvokeRequired(c, a))
+                a();
         }
 
         /// <summary>
