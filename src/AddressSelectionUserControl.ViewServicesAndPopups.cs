@@ -685,16 +685,15 @@ namespace Cause.AddressSelection.PresentationLayer
 
         private void cityPopupContainerEdit_KeyDown(object sender, KeyEventArgs e)
         {
-            // Allows the top-row digits (48 to 57), Space (32), Enter, the letters (65 to 90), the
-            // numeric keypad keys and operators (96 to 111), and the punctuation keys (186 to 192
-            // and 219 to 222).
-            if ((e.KeyValue < 48 || e.KeyValue > 57)
-                && e.KeyValue != 32
+            // Allows the top-row digits, Space, Enter, the letters, the numeric keypad keys and
+            // operators, and the punctuation keys.
+            if ((e.KeyValue < (int)Keys.D0 || e.KeyValue > (int)Keys.D9)
+                && e.KeyValue != (int)Keys.Space
                 && e.KeyValue != (int)Keys.Enter
-                && (e.KeyValue < 65 || e.KeyValue > 90)
-                && (e.KeyValue < 96 || e.KeyValue > 111)
-                && (e.KeyValue < 186 || e.KeyValue > 192)
-                && (e.KeyValue < 219 || e.KeyValue > 222))
+                && (e.KeyValue < (int)Keys.A || e.KeyValue > (int)Keys.Z)
+                && (e.KeyValue < (int)Keys.NumPad0 || e.KeyValue > (int)Keys.Divide)
+                && (e.KeyValue < (int)Keys.OemSemicolon || e.KeyValue > (int)Keys.Oemtilde)
+                && (e.KeyValue < (int)Keys.OemOpenBrackets || e.KeyValue > (int)Keys.OemQuotes))
             {
                 // SuppressKeyPress drops the KeyPress for every other key. KeyDown itself has
                 // already fired.
