@@ -89,7 +89,6 @@ public class AddressSelected(bool isIntersection = false) : IAddressSelection, I
         SelectedBuildingAliasName = address.SelectedBuildingAliasName;
         Highway = address.Highway;
         Km = address.Km;
-        SelectedBuildingAliasName = address.SelectedBuildingAliasName;
         SelectedPlaceName = address.SelectedPlaceName;
         DirectionId = address.DirectionId;
         IsIntersection = address.IsIntersection;

@@ -56,20 +56,19 @@ public partial class AddressSelectionUserControl : DevExpress.XtraEditors.XtraUs
     private void MoveNextControlAndOpenIt()
     {
         //INFO because PopupContainerEdit in Alias tab page return true for IsPopupEdit...
-        if (base.ActiveControl == lanePopupContainerEdit &&
+        if (ActiveControl == lanePopupContainerEdit &&
           civicNumberPopupContainerEdit.Text == "")
         {
             // After the lane, focus jumps straight to an empty civic number instead of following
             // tab order.
-            base.ActiveControl = civicNumberPopupContainerEdit;
+            ActiveControl = civicNumberPopupContainerEdit;
         }
         else
         {
-            SelectNextControl(base.ActiveControl, true, true, true, true);
+            SelectNextControl(ActiveControl, true, true, true, true);
         }
 
-        var activeControl = base.ActiveControl;
-        if (activeControl is PopupContainerEdit currentPopupEdit &&
+        if (ActiveControl is PopupContainerEdit currentPopupEdit &&
             currentPopupEdit.Properties.TextEditStyle == TextEditStyles.HideTextEditor &&
             currentPopupEdit.Text == "")
         {

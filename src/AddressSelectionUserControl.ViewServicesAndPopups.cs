@@ -26,7 +26,7 @@ namespace Cause.AddressSelection.PresentationLayer
             {
                 // Only shows the form when it is not already visible, so nested or repeated calls
                 // reuse the open form and just update its text.
-                if (!(bool)splash.IsSplashFormVisible)
+                if (!splash.IsSplashFormVisible)
                 {
                     splash.ShowWaitForm();
                 }

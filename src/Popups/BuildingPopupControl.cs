@@ -304,7 +304,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
         public bool ControlInvokeRequired(Control c, Action a)
         {
             if (c.InvokeRequired)
-                c.Invoke(new MethodInvoker(() => { a.Invoke(); }));
+                c.Invoke(a);
             else
                 return false;
             return true;

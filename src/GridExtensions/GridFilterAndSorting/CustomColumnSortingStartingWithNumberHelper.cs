@@ -29,7 +29,7 @@ public static class CustomColumnSortingStartingWithNumberHelper
             var compare = CompareValueInFirstColumn(firstColumnValue1, searchText, firstColumnValue2);
             if (compare == 0)
             {
-                compare = CompareValueStartWith(value1, searchText, value2, compare);
+                compare = CompareValueStartWith(value1, searchText, value2);
             }
 
             if (compare == 0 && gridView.FindFilterText.Contains(" "))
@@ -44,7 +44,7 @@ public static class CustomColumnSortingStartingWithNumberHelper
                         break;
                     }
 
-                    compare = CompareValueStartWith(value1, searchWord, value2, compare);
+                    compare = CompareValueStartWith(value1, searchWord, value2);
                     if (compare != 0)
                     {
                         break;
@@ -64,11 +64,9 @@ public static class CustomColumnSortingStartingWithNumberHelper
         e.Handled = true;
     }
     
-    private static int CompareValueStartWith(string value1, string searchText, string value2, int compare)
+    private static int CompareValueStartWith(string value1, string searchText, string value2)
     {
-        var value1IndexOf = value1.StartsWith(searchText);
-        compare = value2.StartsWith(searchText).CompareTo(value1IndexOf);
-        return compare;
+        return value2.StartsWith(searchText).CompareTo(value1.StartsWith(searchText));
     }
     
     /// <summary>
@@ -77,8 +75,6 @@ public static class CustomColumnSortingStartingWithNumberHelper
     /// </summary>
     private static int CompareValueInFirstColumn(string firstColumnValue1, string searchText, string firstColumnValue2)
     {
-        var firstColumnValue1Contains = firstColumnValue1.Contains(searchText);
-        var compare = firstColumnValue2.Contains(searchText).CompareTo(firstColumnValue1Contains);
-        return compare;
+        return firstColumnValue2.Contains(searchText).CompareTo(firstColumnValue1.Contains(searchText));
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using DevExpress.Data.Filtering;
 
 namespace Cause.AddressSelection.PresentationLayer.GridExtensions.GridFilterAndSorting;
@@ -31,8 +30,8 @@ public class GridFilterSubstitutor : ClientCriteriaVisitorBase
         {
             return new FunctionOperator(theOperator.OperatorType, new[]
             {
-                WrapIntoCustomFunction(((List<CriteriaOperator>)theOperator.Operands)[0]),
-                WrapIntoCustomFunction(((List<CriteriaOperator>)theOperator.Operands)[1])
+                WrapIntoCustomFunction(theOperator.Operands[0]),
+                WrapIntoCustomFunction(theOperator.Operands[1])
             });
         }
 

@@ -47,7 +47,7 @@ public static class GridFindWithPhoneticFixHelper
 
   public static void gridView_CustomRowFilter(object sender, RowFilterEventArgs e)
   {
-    if ((sender as GridView) is { } view && !string.IsNullOrEmpty(view.FindFilterText))
+    if (sender is GridView view && !string.IsNullOrEmpty(view.FindFilterText))
     {
       var rowHandle = view.GetRowHandle(e.ListSourceRow);
       // A negative handle means the source row has no visible row handle, so the grid's default

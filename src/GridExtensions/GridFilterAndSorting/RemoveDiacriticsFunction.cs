@@ -12,9 +12,8 @@ namespace Cause.AddressSelection.PresentationLayer.GridExtensions.GridFilterAndS
       StringBuilder sbReturn = new StringBuilder();
       // Non-string operands, including null, pass through unchanged so numeric or empty columns
       // still evaluate.
-      if (!(operands[0] is string))
+      if (operands[0] is not string arg)
         return operands[0];
-      string arg = (string)operands[0];
 
       // FormKD splits accented letters into a base letter plus combining marks, e.g. "é" becomes
       // "e" and a mark, so dropping marks leaves "e".
@@ -29,8 +28,7 @@ namespace Cause.AddressSelection.PresentationLayer.GridExtensions.GridFilterAndS
 
       // Upper-casing makes comparisons against this function case-insensitive as well as
       // accent-insensitive.
-      var resultText = sbReturn.ToString().ToUpper();
-      return resultText;
+      return sbReturn.ToString().ToUpper();
     }
 
     string ICustomFunctionOperator.Name

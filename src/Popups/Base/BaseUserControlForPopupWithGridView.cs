@@ -316,7 +316,7 @@ SimpleButton buttonOk, SimpleButton buttonCancel, BindingSource currentBindingSo
                 Console.WriteLine("findedit != null");
                 findEdit.Font = new System.Drawing.Font("Microsoft Sans Serif", 10, System.Drawing.FontStyle.Bold);
                 Console.WriteLine("findedit " + findEdit.Name);
-                (findEdit.Properties).CharacterCasing = CharacterCasing.Upper;
+                findEdit.Properties.CharacterCasing = CharacterCasing.Upper;
                 // These handlers are added on every opening without being removed first, so they
                 // stack up over repeated showings.
                 findEdit.GotFocus += FindEditOnGotFocus;
