@@ -142,9 +142,9 @@ public partial class AddressSelectionUserControl : DevExpress.XtraEditors.XtraUs
         SetControlsReadOnly(buildingAliasTabPage.Controls);
         SetControlsReadOnly(aliasPanelControl.Controls);
         SetControlsReadOnly(highwayTabPage.Controls);
-        SetControlsReadOnly(panelControl1.Controls);
+        SetControlsReadOnly(highwayPanelControl.Controls);
         SetControlsReadOnly(coordinateTabPage.Controls);
-        SetControlsReadOnly(panelControl2.Controls);
+        SetControlsReadOnly(coordinatePanelControl.Controls);
         SetControlsReadOnly(longitudeLatitudeGroupBox.Controls);
         SetControlsReadOnly(longitudeLatitudeTabPage.Controls);
         SetControlsReadOnly(MinuteSecondTabPage.Controls);

@@ -87,7 +87,7 @@ namespace Cause.AddressSelection.PresentationLayer
             cityForBuildingAliasPopupEdit = new DevExpress.XtraEditors.PopupContainerEdit();
             label9 = new System.Windows.Forms.Label();
             highwayTabPage = new DevExpress.XtraTab.XtraTabPage();
-            panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            highwayPanelControl = new DevExpress.XtraEditors.PanelControl();
             locationLookUp = new DevExpress.XtraEditors.LookUpEdit();
             searchHighwayLimitCityButton = new DevExpress.XtraEditors.SimpleButton();
             municipalityLabel = new System.Windows.Forms.Label();
@@ -103,7 +103,7 @@ namespace Cause.AddressSelection.PresentationLayer
             DirectionLookupEdit = new DevExpress.XtraEditors.LookUpEdit();
             cityForHighwayPopupEdit = new DevExpress.XtraEditors.PopupContainerEdit();
             coordinateTabPage = new DevExpress.XtraTab.XtraTabPage();
-            panelControl2 = new DevExpress.XtraEditors.PanelControl();
+            coordinatePanelControl = new DevExpress.XtraEditors.PanelControl();
             CoordinateLocationPrecisionLookUpEdit = new DevExpress.XtraEditors.LookUpEdit();
             longitudeLatitudeGroupBox = new System.Windows.Forms.GroupBox();
             coordinateTypeRadioGroup = new DevExpress.XtraEditors.RadioGroup();
@@ -185,8 +185,8 @@ namespace Cause.AddressSelection.PresentationLayer
             ((System.ComponentModel.ISupportInitialize)(aliasPhoneNumberTextEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(cityForBuildingAliasPopupEdit.Properties)).BeginInit();
             highwayTabPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(panelControl1)).BeginInit();
-            panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(highwayPanelControl)).BeginInit();
+            highwayPanelControl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(locationLookUp.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(highwayPhoneNumberExtensionTextEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(highwayPhoneNumberTextEdit.Properties)).BeginInit();
@@ -195,8 +195,8 @@ namespace Cause.AddressSelection.PresentationLayer
             ((System.ComponentModel.ISupportInitialize)(DirectionLookupEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(cityForHighwayPopupEdit.Properties)).BeginInit();
             coordinateTabPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(panelControl2)).BeginInit();
-            panelControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(coordinatePanelControl)).BeginInit();
+            coordinatePanelControl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(CoordinateLocationPrecisionLookUpEdit.Properties)).BeginInit();
             longitudeLatitudeGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(coordinateTypeRadioGroup.Properties)).BeginInit();
@@ -1192,32 +1192,32 @@ namespace Cause.AddressSelection.PresentationLayer
             // 
             // highwayTabPage
             // 
-            highwayTabPage.Controls.Add(panelControl1);
+            highwayTabPage.Controls.Add(highwayPanelControl);
             highwayTabPage.Name = "highwayTabPage";
             highwayTabPage.Size = new System.Drawing.Size(892, 318);
             highwayTabPage.Text = "Autoroute";
             // 
-            // panelControl1
+            // highwayPanelControl
             // 
-            panelControl1.Controls.Add(locationLookUp);
-            panelControl1.Controls.Add(searchHighwayLimitCityButton);
-            panelControl1.Controls.Add(municipalityLabel);
-            panelControl1.Controls.Add(highwayLabel);
-            panelControl1.Controls.Add(highwayPhoneNumberExtensionTextEdit);
-            panelControl1.Controls.Add(kmLabel);
-            panelControl1.Controls.Add(label10);
-            panelControl1.Controls.Add(HighwayDirectionCaptionLabel);
-            panelControl1.Controls.Add(highwayPhoneNumberTextEdit);
-            panelControl1.Controls.Add(kmTextEdit);
-            panelControl1.Controls.Add(label11);
-            panelControl1.Controls.Add(highwayPopupContainerEdit);
-            panelControl1.Controls.Add(DirectionLookupEdit);
-            panelControl1.Controls.Add(cityForHighwayPopupEdit);
-            panelControl1.Dock = DockStyle.Fill;
-            panelControl1.Location = new System.Drawing.Point(0, 0);
-            panelControl1.Name = "panelControl1";
-            panelControl1.Size = new System.Drawing.Size(892, 318);
-            panelControl1.TabIndex = 117;
+            highwayPanelControl.Controls.Add(locationLookUp);
+            highwayPanelControl.Controls.Add(searchHighwayLimitCityButton);
+            highwayPanelControl.Controls.Add(municipalityLabel);
+            highwayPanelControl.Controls.Add(highwayLabel);
+            highwayPanelControl.Controls.Add(highwayPhoneNumberExtensionTextEdit);
+            highwayPanelControl.Controls.Add(kmLabel);
+            highwayPanelControl.Controls.Add(label10);
+            highwayPanelControl.Controls.Add(HighwayDirectionCaptionLabel);
+            highwayPanelControl.Controls.Add(highwayPhoneNumberTextEdit);
+            highwayPanelControl.Controls.Add(kmTextEdit);
+            highwayPanelControl.Controls.Add(label11);
+            highwayPanelControl.Controls.Add(highwayPopupContainerEdit);
+            highwayPanelControl.Controls.Add(DirectionLookupEdit);
+            highwayPanelControl.Controls.Add(cityForHighwayPopupEdit);
+            highwayPanelControl.Dock = DockStyle.Fill;
+            highwayPanelControl.Location = new System.Drawing.Point(0, 0);
+            highwayPanelControl.Name = "highwayPanelControl";
+            highwayPanelControl.Size = new System.Drawing.Size(892, 318);
+            highwayPanelControl.TabIndex = 117;
             // 
             // locationLookUp
             // 
@@ -1438,26 +1438,26 @@ namespace Cause.AddressSelection.PresentationLayer
             // 
             // coordinateTabPage
             // 
-            coordinateTabPage.Controls.Add(panelControl2);
+            coordinateTabPage.Controls.Add(coordinatePanelControl);
             coordinateTabPage.Name = "coordinateTabPage";
             coordinateTabPage.Size = new System.Drawing.Size(892, 318);
             coordinateTabPage.Text = "Coordonnées";
             // 
-            // panelControl2
+            // coordinatePanelControl
             // 
-            panelControl2.Controls.Add(CoordinateLocationPrecisionLookUpEdit);
-            panelControl2.Controls.Add(longitudeLatitudeGroupBox);
-            panelControl2.Controls.Add(coordinatePhoneNumberExtensionTextEdit);
-            panelControl2.Controls.Add(cityForCoordinatePopupEdit);
-            panelControl2.Controls.Add(label12);
-            panelControl2.Controls.Add(CoordinateCityCaptionLabel);
-            panelControl2.Controls.Add(coordinatePhoneNumberTextEdit);
-            panelControl2.Controls.Add(label13);
-            panelControl2.Dock = DockStyle.Fill;
-            panelControl2.Location = new System.Drawing.Point(0, 0);
-            panelControl2.Name = "panelControl2";
-            panelControl2.Size = new System.Drawing.Size(892, 318);
-            panelControl2.TabIndex = 123;
+            coordinatePanelControl.Controls.Add(CoordinateLocationPrecisionLookUpEdit);
+            coordinatePanelControl.Controls.Add(longitudeLatitudeGroupBox);
+            coordinatePanelControl.Controls.Add(coordinatePhoneNumberExtensionTextEdit);
+            coordinatePanelControl.Controls.Add(cityForCoordinatePopupEdit);
+            coordinatePanelControl.Controls.Add(label12);
+            coordinatePanelControl.Controls.Add(CoordinateCityCaptionLabel);
+            coordinatePanelControl.Controls.Add(coordinatePhoneNumberTextEdit);
+            coordinatePanelControl.Controls.Add(label13);
+            coordinatePanelControl.Dock = DockStyle.Fill;
+            coordinatePanelControl.Location = new System.Drawing.Point(0, 0);
+            coordinatePanelControl.Name = "coordinatePanelControl";
+            coordinatePanelControl.Size = new System.Drawing.Size(892, 318);
+            coordinatePanelControl.TabIndex = 123;
             // 
             // CoordinateLocationPrecisionLookUpEdit
             // 
@@ -1887,9 +1887,9 @@ namespace Cause.AddressSelection.PresentationLayer
             ((System.ComponentModel.ISupportInitialize)(aliasPhoneNumberTextEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(cityForBuildingAliasPopupEdit.Properties)).EndInit();
             highwayTabPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(panelControl1)).EndInit();
-            panelControl1.ResumeLayout(false);
-            panelControl1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(highwayPanelControl)).EndInit();
+            highwayPanelControl.ResumeLayout(false);
+            highwayPanelControl.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(locationLookUp.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(highwayPhoneNumberExtensionTextEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(highwayPhoneNumberTextEdit.Properties)).EndInit();
@@ -1898,9 +1898,9 @@ namespace Cause.AddressSelection.PresentationLayer
             ((System.ComponentModel.ISupportInitialize)(DirectionLookupEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(cityForHighwayPopupEdit.Properties)).EndInit();
             coordinateTabPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(panelControl2)).EndInit();
-            panelControl2.ResumeLayout(false);
-            panelControl2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(coordinatePanelControl)).EndInit();
+            coordinatePanelControl.ResumeLayout(false);
+            coordinatePanelControl.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(CoordinateLocationPrecisionLookUpEdit.Properties)).EndInit();
             longitudeLatitudeGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(coordinateTypeRadioGroup.Properties)).EndInit();

@@ -128,8 +128,8 @@ namespace Cause.AddressSelection.PresentationLayer
             buildingForAliasPopupControl = new BuildingPopupControl(aliasBuildingPopupEdit);
             buildingForAliasPopupControl.SetCitiesBindingSource(viewModel.Cities);
 
-            buildingForAliasPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupForBuildingForAlias: buildingForAliasPopupControl,
-                    citiesForPopup: viewModel.AllBuildingWithAlias,
+            buildingForAliasPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(buildingPopupControl: buildingForAliasPopupControl,
+                    itemsForPopup: viewModel.AllBuildingWithAlias,
                     setSelectedItemAction: viewModel.SetSelectedBuildingForAlias,
                     getSelectedDetailsAction: viewModel.GetSelectedBuildingDetails);
             aliasBuildingPopupEdit.Properties.PopupControl = buildingForAliasPopupContainer;
@@ -145,28 +145,28 @@ namespace Cause.AddressSelection.PresentationLayer
             // Each city editor gets its own CityPopupControl because a popup control can only be
             // hosted by one editor. All five share viewModel.Cities and SetSelectedCityId, so
             // picking a city on any tab sets the same selected city.
-            cityPopupContainerEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupForCity: new CityPopupControl(cityPopupContainerEdit),
-                citiesForPopup: viewModel.Cities,
+            cityPopupContainerEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupControl: new CityPopupControl(cityPopupContainerEdit),
+                itemsForPopup: viewModel.Cities,
                 setSelectedItemAction: viewModel.SetSelectedCityId,
                 getSelectedDetailsAction: viewModel.GetSelectedCityDetails);
 
-            cityForIntersectionPopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupForCity: new CityPopupControl(cityForIntersectionPopupEdit),
-                citiesForPopup: viewModel.Cities,
+            cityForIntersectionPopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupControl: new CityPopupControl(cityForIntersectionPopupEdit),
+                itemsForPopup: viewModel.Cities,
                 setSelectedItemAction: viewModel.SetSelectedCityId,
                 getSelectedDetailsAction: viewModel.GetSelectedCityDetails);
 
-            cityForHighwayPopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupForCity: new CityPopupControl(cityForHighwayPopupEdit),
-               citiesForPopup: viewModel.Cities,
+            cityForHighwayPopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupControl: new CityPopupControl(cityForHighwayPopupEdit),
+               itemsForPopup: viewModel.Cities,
                setSelectedItemAction: viewModel.SetSelectedCityId,
                getSelectedDetailsAction: viewModel.GetSelectedCityDetails);
 
-            cityForBuildingAliasPopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupForCity: new CityPopupControl(cityForBuildingAliasPopupEdit),
-               citiesForPopup: viewModel.Cities,
+            cityForBuildingAliasPopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupControl: new CityPopupControl(cityForBuildingAliasPopupEdit),
+               itemsForPopup: viewModel.Cities,
                setSelectedItemAction: viewModel.SetSelectedCityId,
                getSelectedDetailsAction: viewModel.GetSelectedCityDetails);
 
-            cityForCoordinatePopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupForCity: new CityPopupControl(cityForCoordinatePopupEdit),
-                citiesForPopup: viewModel.Cities,
+            cityForCoordinatePopupEdit.Properties.PopupControl = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupControl: new CityPopupControl(cityForCoordinatePopupEdit),
+                itemsForPopup: viewModel.Cities,
                 setSelectedItemAction: viewModel.SetSelectedCityId,
                 getSelectedDetailsAction: viewModel.GetSelectedCityDetails);
         }
@@ -176,8 +176,8 @@ namespace Cause.AddressSelection.PresentationLayer
             LanePopupControl lanePopupControl = new LanePopupControl(lanePopupContainerEdit);
             lanePopupControl.SetCitiesBindingSource(viewModel.Cities);
             lanePopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
-                popupForCity: lanePopupControl,
-               citiesForPopup: viewModel.AllLanesForCity,
+                popupControl: lanePopupControl,
+               itemsForPopup: viewModel.AllLanesForCity,
                setSelectedItemAction: viewModel.SetSelectedLane,
                getSelectedDetailsAction: viewModel.GetSelectedLaneDetails);
             lanePopupContainerEdit.Properties.PopupControl = lanePopupContainer;
@@ -185,8 +185,8 @@ namespace Cause.AddressSelection.PresentationLayer
             LanePopupControl transversalLanePopupControl = new LanePopupControl(transversalPopupContainerEdit);
             transversalLanePopupControl.SetCitiesBindingSource(viewModel.Cities);
             transversalLanePopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
-                popupForCity: transversalLanePopupControl,
-              citiesForPopup: viewModel.AllLanesForCity,
+                popupControl: transversalLanePopupControl,
+              itemsForPopup: viewModel.AllLanesForCity,
                setSelectedItemAction: viewModel.SetSelectedTransversalLane,
                getSelectedDetailsAction: viewModel.GetSelectedTransversalDetails);
             transversalPopupContainerEdit.Properties.PopupControl = transversalLanePopupContainer;
@@ -200,8 +200,8 @@ namespace Cause.AddressSelection.PresentationLayer
             highwayPopupControl.SetCitiesBindingSource(viewModel.Cities);
             highwayPopupControl.SetNotInListCheckEditText("L'autoroute n'est pas dans la liste");
             highwayPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
-                popupForCity: highwayPopupControl,
-               citiesForPopup: viewModel.AllHighwaysForCity,
+                popupControl: highwayPopupControl,
+               itemsForPopup: viewModel.AllHighwaysForCity,
                setSelectedItemAction: viewModel.SetSelectedHighway,
                getSelectedDetailsAction: viewModel.GetSelectedHighwayDetails);
             highwayPopupContainerEdit.Properties.PopupControl = highwayPopupContainer;
@@ -214,8 +214,8 @@ namespace Cause.AddressSelection.PresentationLayer
             LanePopupControl laneForIntersectionPopupControl = new LanePopupControl(laneForInstersectionPopupEdit);
             laneForIntersectionPopupControl.SetCitiesBindingSource(viewModel.Cities);
             laneForIntersectionPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
-                popupForCity: laneForIntersectionPopupControl,
-               citiesForPopup: viewModel.AllLanesForCity,
+                popupControl: laneForIntersectionPopupControl,
+               itemsForPopup: viewModel.AllLanesForCity,
                setSelectedItemAction: viewModel.SetSelectedLane,
                getSelectedDetailsAction: viewModel.GetSelectedLaneDetails);
             laneForInstersectionPopupEdit.Properties.PopupControl = laneForIntersectionPopupContainer;
@@ -223,8 +223,8 @@ namespace Cause.AddressSelection.PresentationLayer
             LanePopupControl laneTransversalForIntersectionPopupControl = new LanePopupControl(transversalForInstersectionPopupEdit);
             laneTransversalForIntersectionPopupControl.SetCitiesBindingSource(viewModel.Cities);
             laneTransversalForIntersectionPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
-                popupForCity: laneTransversalForIntersectionPopupControl,
-               citiesForPopup: viewModel.AllCrossingLanesForLane,
+                popupControl: laneTransversalForIntersectionPopupControl,
+               itemsForPopup: viewModel.AllCrossingLanesForLane,
                setSelectedItemAction: viewModel.SetSelectedIntersection,
                getSelectedDetailsAction: viewModel.GetSelectedIntersectionDetails);
             transversalForInstersectionPopupEdit.Properties.PopupControl = laneTransversalForIntersectionPopupContainer;
@@ -235,8 +235,8 @@ namespace Cause.AddressSelection.PresentationLayer
             PlacePopupControl placePopupControl = new PlacePopupControl(placePopupEdit, viewModel.GetPlaceTypeInfos());
             placePopupControl.SetCitiesBindingSource(viewModel.Cities);
             var placePopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(
-                popupForCity: placePopupControl,
-               citiesForPopup: viewModel.AllPlaces,
+                popupControl: placePopupControl,
+               itemsForPopup: viewModel.AllPlaces,
                setSelectedItemAction: viewModel.SetSelectedPlace,
                getSelectedDetailsAction: viewModel.GetSelectedPlaceDetails);
             placePopupEdit.Properties.PopupControl = placePopupContainer;
@@ -249,8 +249,8 @@ namespace Cause.AddressSelection.PresentationLayer
             // opens.
             buildingForLanePopupControl = new BuildingPopupControl(lanePopupContainerEdit);
             buildingForLanePopupControl.SetCitiesBindingSource(viewModel.Cities);
-            buildingForLanePopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupForBuildingForAlias: buildingForLanePopupControl,
-                citiesForPopup: viewModel.BuildingsFilteredForCivicNumber,
+            buildingForLanePopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(buildingPopupControl: buildingForLanePopupControl,
+                itemsForPopup: viewModel.BuildingsFilteredForCivicNumber,
                 setSelectedItemAction: viewModel.SetSelectedBuildingForLane,
                 getSelectedDetailsAction: viewModel.GetSelectedBuildingForLanesDetails);
 
@@ -384,7 +384,7 @@ namespace Cause.AddressSelection.PresentationLayer
         /// </summary>
         public BuildingIntervalInfo GetIntervalForBuilding(BuildingInfoForViewModel buildingInfo)
         {
-            using (IntervalSelectionForm intervalSelectionForm = new IntervalSelectionForm(buildingInfo, viewModel.GetLaneLane(buildingInfo.LaneId)))
+            using (IntervalSelectionForm intervalSelectionForm = new IntervalSelectionForm(buildingInfo, viewModel.GetLane(buildingInfo.LaneId)))
             {
                 return intervalSelectionForm.ShowDialog() == DialogResult.OK ? intervalSelectionForm.GetSelectedInfo() : null;
             }

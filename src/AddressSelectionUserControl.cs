@@ -188,8 +188,8 @@ namespace Cause.AddressSelection.PresentationLayer
         private DevExpress.XtraEditors.PanelControl intersectionPanelControl;
         private DevExpress.XtraEditors.PanelControl placePanelControl;
         private DevExpress.XtraEditors.PanelControl aliasPanelControl;
-        private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraEditors.PanelControl panelControl2;
+        private DevExpress.XtraEditors.PanelControl highwayPanelControl;
+        private DevExpress.XtraEditors.PanelControl coordinatePanelControl;
         private System.Windows.Forms.BindingSource CoordinatesBindingSource;
         private DevExpress.XtraEditors.PopupContainerEdit transversalPopupContainerEdit;
         private System.Windows.Forms.Label transversalLabel;

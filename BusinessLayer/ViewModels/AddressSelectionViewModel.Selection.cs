@@ -196,7 +196,7 @@ public partial class AddressSelectionViewModel
     /// <summary>
     /// The lane of a building, for the interval dialog.
     /// </summary>
-    public LaneInfo GetLaneLane(string laneId) => cityService.GetLane(laneId);
+    public LaneInfo GetLane(string laneId) => cityService.GetLane(laneId);
 
     private void ChooseLane(PopupSelectionDetails details, Action<LaneInfo> chooseRow, Action<string> chooseText)
     {

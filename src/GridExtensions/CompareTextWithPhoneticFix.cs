@@ -101,7 +101,7 @@ namespace Cause.AddressSelection.PresentationLayer.GridExtensions
             List<char> lstProcess = new List<char>();
             char lastCharacter = '\0';
             var countDuplicate = 1;
-            var lastCharacter2 = '\0';
+            var characterBeforeRun = '\0';
             for (var i = 0; i < text.Length; i++)
             {
                 if (lastCharacter == text[i] && i > 1)
@@ -110,7 +110,7 @@ namespace Cause.AddressSelection.PresentationLayer.GridExtensions
                     {
                         // The character just before the run, read when its second letter is
                         // reached.
-                        lastCharacter2 = text[i - 2];
+                        characterBeforeRun = text[i - 2];
                     }
 
                     countDuplicate++;
@@ -126,8 +126,8 @@ namespace Cause.AddressSelection.PresentationLayer.GridExtensions
                             newText += $"{lastCharacter}";
                         }
 
-                        searchText = searchText.Replace($"{lastCharacter2}{lastCharacter}{nextCharacter}",
-                            $"{lastCharacter2}{newText}{nextCharacter}");
+                        searchText = searchText.Replace($"{characterBeforeRun}{lastCharacter}{nextCharacter}",
+                            $"{characterBeforeRun}{newText}{nextCharacter}");
                         lstProcess.Add(lastCharacter);
                     }
 

@@ -32,7 +32,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
             this.colExtension = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCivicNumberSup = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colExtensionSup = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colAliasName1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colAliasName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemMemoEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
             this.colAliases = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -56,7 +56,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
             this.titleLabel = new DevExpress.XtraEditors.LabelControl();
             this.waitingPanel = new DevExpress.XtraEditors.PanelControl();
             this.pictureEdit1 = new DevExpress.XtraEditors.PictureEdit();
-            this.label1 = new System.Windows.Forms.Label();
+            this.waitingMessageLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.bottomPanel)).BeginInit();
             this.bottomPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.civicNumberTextBox.Properties)).BeginInit();
@@ -191,7 +191,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
             this.colExtension,
             this.colCivicNumberSup,
             this.colExtensionSup,
-            this.colAliasName1,
+            this.colAliasName,
             this.colAliases,
             this.gridColumn2,
             this.colLaneId,
@@ -294,22 +294,22 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
             this.colExtensionSup.VisibleIndex = 3;
             this.colExtensionSup.Width = 73;
             // 
-            // colAliasName1
+            // colAliasName
             // 
-            this.colAliasName1.AppearanceCell.Options.UseTextOptions = true;
-            this.colAliasName1.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            this.colAliasName1.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
-            this.colAliasName1.Caption = "Alias";
-            this.colAliasName1.ColumnEdit = this.repositoryItemMemoEdit1;
-            this.colAliasName1.FieldName = "AliasNameIncludingChilds";
-            this.colAliasName1.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
-            this.colAliasName1.MinWidth = 26;
-            this.colAliasName1.Name = "colAliasName1";
-            this.colAliasName1.OptionsColumn.ReadOnly = true;
-            this.colAliasName1.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
-            this.colAliasName1.Visible = true;
-            this.colAliasName1.VisibleIndex = 7;
-            this.colAliasName1.Width = 286;
+            this.colAliasName.AppearanceCell.Options.UseTextOptions = true;
+            this.colAliasName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
+            this.colAliasName.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.colAliasName.Caption = "Alias";
+            this.colAliasName.ColumnEdit = this.repositoryItemMemoEdit1;
+            this.colAliasName.FieldName = "AliasNameIncludingChilds";
+            this.colAliasName.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
+            this.colAliasName.MinWidth = 26;
+            this.colAliasName.Name = "colAliasName";
+            this.colAliasName.OptionsColumn.ReadOnly = true;
+            this.colAliasName.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
+            this.colAliasName.Visible = true;
+            this.colAliasName.VisibleIndex = 7;
+            this.colAliasName.Width = 286;
             // 
             // repositoryItemMemoEdit1
             // 
@@ -507,7 +507,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
             this.waitingPanel.Appearance.BackColor = System.Drawing.Color.White;
             this.waitingPanel.Appearance.Options.UseBackColor = true;
             this.waitingPanel.Controls.Add(this.pictureEdit1);
-            this.waitingPanel.Controls.Add(this.label1);
+            this.waitingPanel.Controls.Add(this.waitingMessageLabel);
             this.waitingPanel.Location = new System.Drawing.Point(401, 248);
             this.waitingPanel.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
             this.waitingPanel.Name = "waitingPanel";
@@ -526,16 +526,16 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
             this.pictureEdit1.Size = new System.Drawing.Size(78, 73);
             this.pictureEdit1.TabIndex = 2;
             // 
-            // label1
+            // waitingMessageLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F);
-            this.label1.Location = new System.Drawing.Point(107, 31);
-            this.label1.Margin = new System.Windows.Forms.Padding(5, 0, 5, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(282, 20);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Recherche des bâtiments en cours...";
+            this.waitingMessageLabel.AutoSize = true;
+            this.waitingMessageLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F);
+            this.waitingMessageLabel.Location = new System.Drawing.Point(107, 31);
+            this.waitingMessageLabel.Margin = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.waitingMessageLabel.Name = "waitingMessageLabel";
+            this.waitingMessageLabel.Size = new System.Drawing.Size(282, 20);
+            this.waitingMessageLabel.TabIndex = 1;
+            this.waitingMessageLabel.Text = "Recherche des bâtiments en cours...";
             // 
             // BuildingPopupControl
             // 
@@ -591,7 +591,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
         private DevExpress.XtraGrid.Columns.GridColumn colExtension;
         private DevExpress.XtraGrid.Columns.GridColumn colCivicNumberSup;
         private DevExpress.XtraGrid.Columns.GridColumn colExtensionSup;
-        private DevExpress.XtraGrid.Columns.GridColumn colAliasName1;
+        private DevExpress.XtraGrid.Columns.GridColumn colAliasName;
         private DevExpress.XtraGrid.Columns.GridColumn colAliases;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
         private DevExpress.XtraGrid.Columns.GridColumn colLaneId;
@@ -605,7 +605,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
         private DevExpress.XtraEditors.SimpleButton notInListButton;
         private DevExpress.XtraEditors.PanelControl waitingPanel;
         private DevExpress.XtraEditors.PictureEdit pictureEdit1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label waitingMessageLabel;
         private DevExpress.XtraGrid.Columns.GridColumn colAppartmentNumber;
         private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit1;
         private System.Windows.Forms.BindingSource citiesBindingSource;

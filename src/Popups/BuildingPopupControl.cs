@@ -42,9 +42,9 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
 
         private void GridView_StartSorting(object sender, EventArgs e)
         {
-            RunWithInvokeIfRequired(label1, () =>
+            RunWithInvokeIfRequired(waitingMessageLabel, () =>
             {
-                label1.Text = "Affichage des bâtiments en cours...";
+                waitingMessageLabel.Text = "Affichage des bâtiments en cours...";
                 waitingPanel.Visible = true;
                 // DoEvents lets the waiting panel paint before the sort blocks the UI thread;
                 // without it the panel would only show once the sort is over.
@@ -76,11 +76,11 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
 
         private void GridView_BeforeActiveFilterChanged()
         {
-            RunWithInvokeIfRequired(label1, () =>
+            RunWithInvokeIfRequired(waitingMessageLabel, () =>
             {
                 // The message quotes the find text, which the grid applies after its 500 ms find
                 // delay.
-                label1.Text = "Recherche \"" + gridView.FindFilterText + "\" en cours...";
+                waitingMessageLabel.Text = "Recherche \"" + gridView.FindFilterText + "\" en cours...";
                 waitingPanel.Visible = true;
                 Application.DoEvents();
             });
@@ -167,7 +167,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
         {
             if (cursor == Cursors.WaitCursor)
             {
-                label1.Text = "Recherche des bâtiments en cours...";
+                waitingMessageLabel.Text = "Recherche des bâtiments en cours...";
                 waitingPanel.Visible = true;
                 civicNumberGridControl.Enabled = false;
                 Application.DoEvents();
@@ -205,16 +205,16 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
         {
             // The event gives a data-source index, so it is turned into a row handle first; a
             // negative handle has no row to test and the grid's own decision is kept.
-            var listSourceRow = gridView.GetRowHandle(e.ListSourceRow);
-            if (listSourceRow < 0)
+            var rowHandle = gridView.GetRowHandle(e.ListSourceRow);
+            if (rowHandle < 0)
                 return;
 
             // A row stays visible if the grid's own find already matched it, if a phonetic variant
             // of the find text matches, or if the find text falls inside the row's civic number
             // range; setting Handled makes this result final.
             e.Visible = e.Visible
-                || GridFindWithPhoneticFixHelper.FindWithPhoneticFix(listSourceRow, gridView)
-                || ((BuildingInfoForViewModel)gridView.GetRow(listSourceRow)).IsBetweenIntervalCivicNumber(gridView.FindFilterText);
+                || GridFindWithPhoneticFixHelper.FindWithPhoneticFix(rowHandle, gridView)
+                || ((BuildingInfoForViewModel)gridView.GetRow(rowHandle)).IsBetweenIntervalCivicNumber(gridView.FindFilterText);
             e.Handled = true;
         }
 
@@ -234,7 +234,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
             // Sorting is cleared first so alias becomes the only sort column; SortByLane and
             // SortByCivicNumber do not clear, so earlier sort columns with higher indexes remain.
             gridView.ClearSorting();
-            colAliasName1.SortIndex = 0;
+            colAliasName.SortIndex = 0;
         }
 
         public void SortByLane()
@@ -261,7 +261,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
 
         public void SetAliasAsFirstColumn()
         {
-            colAliasName1.VisibleIndex = 0;
+            colAliasName.VisibleIndex = 0;
             colCivicNumber.VisibleIndex = 1;
             colExtension.VisibleIndex = 2;
             colCivicNumberSup.VisibleIndex = 3;

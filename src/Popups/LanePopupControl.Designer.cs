@@ -18,7 +18,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
     private GridWithCustomFiltering.GridViewWithCustomFiltering gridView;
     private GridColumn colId;
     private GridColumn colName;
-    private GridColumn colAliasName5;
+    private GridColumn colAliasName;
     private GridColumn colAliases2;
     private TextEdit laneNameTextBox;
     private CheckEdit notIntListCheckEdit;
@@ -59,7 +59,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
       gridView = new GridWithCustomFiltering.GridViewWithCustomFiltering();
       colId = new GridColumn();
       colName = new GridColumn();
-      colAliasName5 = new GridColumn();
+      colAliasName = new GridColumn();
       colAliases2 = new GridColumn();
       repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
       repositoryItemMemoEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
@@ -152,7 +152,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
       gridView.Appearance.HeaderPanel.Options.UseFont = true;
       gridView.Appearance.Row.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
       gridView.Appearance.Row.Options.UseFont = true;
-      gridView.Columns.AddRange(new GridColumn[] { colId, colName, colAliasName5, colAliases2, colCityCode });
+      gridView.Columns.AddRange(new GridColumn[] { colId, colName, colAliasName, colAliases2, colCityCode });
       gridView.GridControl = laneGridControl;
       gridView.Name = "gridView";
       gridView.OptionsBehavior.Editable = false;
@@ -188,18 +188,18 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
       repositoryItemTextEdit1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
       // 
-      // colAliasName5
+      // colAliasName
       // 
-      colAliasName5.AppearanceCell.Options.UseTextOptions = true;
-      colAliasName5.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-      colAliasName5.Caption = "Alias";
-      colAliasName5.ColumnEdit = repositoryItemMemoEdit1;
-      colAliasName5.FieldName = "AliasName";
-      colAliasName5.Name = "colAliasName5";
-      colAliasName5.OptionsColumn.ReadOnly = true;
-      colAliasName5.Visible = true;
-      colAliasName5.VisibleIndex = 1;
-      colAliasName5.Width = 329;
+      colAliasName.AppearanceCell.Options.UseTextOptions = true;
+      colAliasName.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+      colAliasName.Caption = "Alias";
+      colAliasName.ColumnEdit = repositoryItemMemoEdit1;
+      colAliasName.FieldName = "AliasName";
+      colAliasName.Name = "colAliasName";
+      colAliasName.OptionsColumn.ReadOnly = true;
+      colAliasName.Visible = true;
+      colAliasName.VisibleIndex = 1;
+      colAliasName.Width = 329;
       // 
       // repositoryItemMemoEdit1
       // 

@@ -45,7 +45,7 @@ namespace Cause.AddressSelection.PresentationLayer.Popups
         colCityCode.Visible = true;
         gridView.OptionsView.ColumnAutoWidth = false;
         colName.VisibleIndex = 0;
-        colAliasName5.VisibleIndex = 1;
+        colAliasName.VisibleIndex = 1;
         colCityCode.VisibleIndex = 2;
       }
       else

@@ -46,8 +46,8 @@ public static class FilterCriteriaHelper
     {
         // Reads the searched columns through a non-public ColumnView method by reflection. If that
         // method is absent, the result is null.
-        var filterSearchColumns = typeof(ColumnView).GetMethod("GetFindToColumnsCollection",
+        var getFindToColumnsCollectionMethod = typeof(ColumnView).GetMethod("GetFindToColumnsCollection",
             System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-        return filterSearchColumns?.Invoke(view, null) as IEnumerable<IDataColumnInfo>;
+        return getFindToColumnsCollectionMethod?.Invoke(view, null) as IEnumerable<IDataColumnInfo>;
     }
 }

@@ -9,7 +9,7 @@ namespace Cause.AddressSelection.PresentationLayer.GridExtensions.GridFilterAndS
   {
     object ICustomFunctionOperator.Evaluate(params object[] operands)
     {
-      StringBuilder sbReturn = new StringBuilder();
+      StringBuilder textWithoutMarks = new StringBuilder();
       // Non-string operands, including null, pass through unchanged so numeric or empty columns
       // still evaluate.
       if (operands[0] is not string arg)
@@ -17,18 +17,18 @@ namespace Cause.AddressSelection.PresentationLayer.GridExtensions.GridFilterAndS
 
       // FormKD splits accented letters into a base letter plus combining marks, e.g. "é" becomes
       // "e" and a mark, so dropping marks leaves "e".
-      var arrInput = arg.Normalize(NormalizationForm.FormKD);
-      for (int i = 0; i < arrInput.Length; i++)
+      var normalizedText = arg.Normalize(NormalizationForm.FormKD);
+      for (int i = 0; i < normalizedText.Length; i++)
       {
-        char arrInputChar = arrInput[i];
-        var unicodeCategory = CharUnicodeInfo.GetUnicodeCategory(arrInputChar);
+        char character = normalizedText[i];
+        var unicodeCategory = CharUnicodeInfo.GetUnicodeCategory(character);
         if (unicodeCategory != UnicodeCategory.NonSpacingMark && unicodeCategory != UnicodeCategory.SpacingCombiningMark && unicodeCategory != UnicodeCategory.EnclosingMark)
-          sbReturn.Append(arrInputChar);
+          textWithoutMarks.Append(character);
       }
 
       // Upper-casing makes comparisons against this function case-insensitive as well as
       // accent-insensitive.
-      return sbReturn.ToString().ToUpper();
+      return textWithoutMarks.ToString().ToUpper();
     }
 
     string ICustomFunctionOperator.Name

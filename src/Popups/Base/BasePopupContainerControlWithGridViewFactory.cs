@@ -10,27 +10,27 @@ namespace Cause.AddressSelection.PresentationLayer.Popups.Base
         /// Gives the popup its rows, its accept action and its current-value getter, and hosts it in
         /// a new container. The owner editor's PopupControl is left to the caller.
         /// </summary>
-        public static BasePopupContainerControlWithGridView CreatePopupContainer<T>(BaseUserControlForPopupWithGridView popupForCity,
-            BindingList<T> citiesForPopup,
+        public static BasePopupContainerControlWithGridView CreatePopupContainer<T>(BaseUserControlForPopupWithGridView popupControl,
+            BindingList<T> itemsForPopup,
             Action<PopupSelectionDetails> setSelectedItemAction,
             BasePopupContainerControlWithGridView.GetDetailsDelegate getSelectedDetailsAction)
         {
-            popupForCity.SetBindingSource(citiesForPopup);
-            popupForCity.SetAcceptAction(setSelectedItemAction);
-            popupForCity.SetGetDetails(getSelectedDetailsAction);
-            return new BasePopupContainerControlWithGridView(popupForCity);
+            popupControl.SetBindingSource(itemsForPopup);
+            popupControl.SetAcceptAction(setSelectedItemAction);
+            popupControl.SetGetDetails(getSelectedDetailsAction);
+            return new BasePopupContainerControlWithGridView(popupControl);
         }
 
         /// <summary>
         /// The building popups are passed under their own parameter name.
         /// </summary>
-        public static BasePopupContainerControlWithGridView CreatePopupContainer<T>(BuildingPopupControl popupForBuildingForAlias,
-            BindingList<T> citiesForPopup,
+        public static BasePopupContainerControlWithGridView CreatePopupContainer<T>(BuildingPopupControl buildingPopupControl,
+            BindingList<T> itemsForPopup,
             Action<PopupSelectionDetails> setSelectedItemAction,
             BasePopupContainerControlWithGridView.GetDetailsDelegate getSelectedDetailsAction)
         {
-            return CreatePopupContainer(popupForCity: popupForBuildingForAlias,
-                citiesForPopup: citiesForPopup,
+            return CreatePopupContainer(popupControl: buildingPopupControl,
+                itemsForPopup: itemsForPopup,
                 setSelectedItemAction: setSelectedItemAction,
                 getSelectedDetailsAction: getSelectedDetailsAction);
         }
