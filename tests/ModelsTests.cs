@@ -7,7 +7,7 @@ using Xunit;
 namespace Cause.AddressSelection.Tests;
 
 /// <summary>
-/// The model rules the control's jobs rest on, through the shipped sample data (AddressData.json).
+/// The model rules that the control rests on, through the shipped sample data (AddressData.json).
 /// </summary>
 public class ModelsTests
 {
