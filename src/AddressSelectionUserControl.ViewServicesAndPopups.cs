@@ -128,7 +128,7 @@ namespace Cause.AddressSelection.PresentationLayer
             buildingForAliasPopupControl = new BuildingPopupControl(aliasBuildingPopupEdit);
             buildingForAliasPopupControl.SetCitiesBindingSource(viewModel.Cities);
 
-            buildingForAliasPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(buildingPopupControl: buildingForAliasPopupControl,
+            buildingForAliasPopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupControl: buildingForAliasPopupControl,
                     itemsForPopup: viewModel.AllBuildingWithAlias,
                     setSelectedItemAction: viewModel.SetSelectedBuildingForAlias,
                     getSelectedDetailsAction: viewModel.GetSelectedBuildingDetails);
@@ -249,7 +249,7 @@ namespace Cause.AddressSelection.PresentationLayer
             // opens.
             buildingForLanePopupControl = new BuildingPopupControl(lanePopupContainerEdit);
             buildingForLanePopupControl.SetCitiesBindingSource(viewModel.Cities);
-            buildingForLanePopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(buildingPopupControl: buildingForLanePopupControl,
+            buildingForLanePopupContainer = BasePopupContainerControlWithGridViewFactory.CreatePopupContainer(popupControl: buildingForLanePopupControl,
                 itemsForPopup: viewModel.BuildingsFilteredForCivicNumber,
                 setSelectedItemAction: viewModel.SetSelectedBuildingForLane,
                 getSelectedDetailsAction: viewModel.GetSelectedBuildingForLanesDetails);

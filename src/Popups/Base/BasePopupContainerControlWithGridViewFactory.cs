@@ -20,19 +20,5 @@ namespace Cause.AddressSelection.PresentationLayer.Popups.Base
             popupControl.SetGetDetails(getSelectedDetailsAction);
             return new BasePopupContainerControlWithGridView(popupControl);
         }
-
-        /// <summary>
-        /// The building popups are passed under their own parameter name.
-        /// </summary>
-        public static BasePopupContainerControlWithGridView CreatePopupContainer<T>(BuildingPopupControl buildingPopupControl,
-            BindingList<T> itemsForPopup,
-            Action<PopupSelectionDetails> setSelectedItemAction,
-            BasePopupContainerControlWithGridView.GetDetailsDelegate getSelectedDetailsAction)
-        {
-            return CreatePopupContainer(popupControl: buildingPopupControl,
-                itemsForPopup: itemsForPopup,
-                setSelectedItemAction: setSelectedItemAction,
-                getSelectedDetailsAction: getSelectedDetailsAction);
-        }
     }
 }
